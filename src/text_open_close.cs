@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class text_open_close : MonoBehaviour
+{
+	public text_open_close()
+	{
+	}
+
+	// Use this for initialization
+	void Start ()
+	{
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+		
+		// Alpha rises 0 to 1 in one second, then falls back.
+		float alpha = Mathf.PingPong (Time.time*1, 1);
+		
+		GetComponent <UnityEngine.UI.Text>().color = new Color(255, 151, 000, alpha);
+	}
+}

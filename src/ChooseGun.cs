@@ -128,37 +128,37 @@ public class ChooseGun : MonoBehaviour
     private float PowerBar;
     private float PowerBar1, PowerBar2, PowerBar3, PowerBar4, PowerBar5, PowerBar6;
 
-    private float[] DamageSlot_1 = {2.5f, 2.5f, 35f, 50f, 250f, 1000f, 1500f, 80f, 500f, 2000f, 50f, 100f, 300f, 400f, 450f};
-    private float[] DamageSlot_2 = {3.5f, 3.5f, 45f, 70f, 350f, 1500f, 1800f, 110f, 600f, 2500f, 80f, 150f, 300f, 450f, 700f};
-    private float[] DamageSlot_3 = {4.5f, 4.5f, 60f, 90f, 450f, 1900f, 2000f, 130f, 700f, 3000f, 120f, 200f, 300f, 550f, 900f};
-    private float[] DamageSlot_4 = {5.5f, 6.5f, 70f, 120f, 500f, 2200f, 2600f, 160f, 750f, 4050f, 150f, 300f, 300f, 600f, 1200f};
+    public static float[] DamageSlot_1 = {2.5f, 2.5f, 35f, 50f, 250f, 1000f, 1500f, 80f, 500f, 2000f, 50f, 100f, 300f, 400f, 450f};
+    public static float[] DamageSlot_2 = {3.5f, 3.5f, 45f, 70f, 350f, 1500f, 1800f, 110f, 600f, 2500f, 80f, 150f, 300f, 450f, 700f};
+    public static float[] DamageSlot_3 = {4.5f, 4.5f, 60f, 90f, 450f, 1900f, 2000f, 130f, 700f, 3000f, 120f, 200f, 300f, 550f, 900f};
+    public static float[] DamageSlot_4 = {5.5f, 6.5f, 70f, 120f, 500f, 2200f, 2600f, 160f, 750f, 4050f, 150f, 300f, 300f, 600f, 1200f};
 
-    private float[] FRSlot_1 = { 0.2f, 0.3f, 0.5f, 0.5f, 0.5f, 1.1f, 0.5f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
-    private float[] FRSlot_2 = { 0.4f, 0.35f, 1f, 1f, 1f, 2.2f, 1f, 0.1f, 0.2f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
-    private float[] FRSlot_3 = { 0.4f, 0.4f, 1.6f, 1.6f, 1.6f, 3f, 1.6f, 0.2f, 0.3f, 0.3f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
-    private float[] FRSlot_4 = { 0.4f, 0.42f, 1.9f, 1.9f,1.9f, 3.7f, 1.9f, 0.3f, 0.4f, 0.4f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
+    public static float[] FRSlot_1 = { 0.2f, 0.3f, 0.5f, 0.5f, 0.5f, 1.1f, 0.5f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
+    public static float[] FRSlot_2 = { 0.4f, 0.35f, 1f, 1f, 1f, 2.2f, 1f, 0.1f, 0.2f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
+    public static float[] FRSlot_3 = { 0.4f, 0.4f, 1.6f, 1.6f, 1.6f, 3f, 1.6f, 0.2f, 0.3f, 0.3f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
+    public static float[] FRSlot_4 = { 0.4f, 0.42f, 1.9f, 1.9f,1.9f, 3.7f, 1.9f, 0.3f, 0.4f, 0.4f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f };
 
-    private float[] StabilitySlot_1 = { 3f, 3.5f, 3.5f, 3.5f, 3.5f, 3.5f, 3f, 3.5f, 7f, 5f, 6f, 3.5f, 6f,3.5f,6f};
-    private float[] StabilitySlot_2 = { 4f, 4.5f, 4.5f, 4.5f, 4.5f, 4.5f, 4f, 4.5f, 9f, 5f, 7f, 4.5f, 6f, 4.5f, 6f };
-    private float[] StabilitySlot_3 = { 5f, 5.5f, 5.5f, 5.5f, 5.5f, 5.5f, 6f, 5.5f, 11f, 10f, 8f, 5.5f, 6f, 5.5f, 6f };
-    private float[] StabilitySlot_4 = { 8f, 6.5f, 6.5f, 6.5f, 6.5f, 6.5f, 7f, 6.5f, 13f, 15f, 9f, 6.5f, 7f, 6.5f, 7f };
+    public static float[] StabilitySlot_1 = { 3f, 3.5f, 3.5f, 3.5f, 3.5f, 3.5f, 3f, 3.5f, 7f, 5f, 6f, 3.5f, 6f,3.5f,6f};
+    public static float[] StabilitySlot_2 = { 4f, 4.5f, 4.5f, 4.5f, 4.5f, 4.5f, 4f, 4.5f, 9f, 5f, 7f, 4.5f, 6f, 4.5f, 6f };
+    public static float[] StabilitySlot_3 = { 5f, 5.5f, 5.5f, 5.5f, 5.5f, 5.5f, 6f, 5.5f, 11f, 10f, 8f, 5.5f, 6f, 5.5f, 6f };
+    public static float[] StabilitySlot_4 = { 8f, 6.5f, 6.5f, 6.5f, 6.5f, 6.5f, 7f, 6.5f, 13f, 15f, 9f, 6.5f, 7f, 6.5f, 7f };
 
-    private float[] ZoomSlot_1 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
-    private float[] ZoomSlot_2 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
-    private float[] ZoomSlot_3 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
-    private float[] ZoomSlot_4 = { 0.1f, 0.2f, 0.2f, 0.2f, 0.3f, 0.2f, 0.3f, 0.2f, 0.2f, 0.2f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
+    public static float[] ZoomSlot_1 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
+    public static float[] ZoomSlot_2 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
+    public static float[] ZoomSlot_3 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
+    public static float[] ZoomSlot_4 = { 0.1f, 0.2f, 0.2f, 0.2f, 0.3f, 0.2f, 0.3f, 0.2f, 0.2f, 0.2f, 0.5f, 0.5f, 0.5f, 0.5f, 0.5f };
 
-    private float[] ClipSlot_1 = { 3f, 6f, 4f, 6f, 6f, 6f, 5f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f };
-    private float[] ClipSlot_2 = { 4f, 7f, 5f, 7f, 7f, 7f, 5f, 2f, 2f, 2f, 1f, 1f, 2f, 1f, 2f };
-    private float[] ClipSlot_3 = { 5f, 8f, 7f, 8f, 8f, 8f, 5f, 3f, 3f, 3f, 1f, 1f, 2f, 1f, 2f };
-    private float[] ClipSlot_4 = { 8f, 9f, 9f, 9f, 9f, 9f, 10f, 4f, 4f, 4f, 2f, 2f, 2f, 2f, 2f };
+    public static float[] ClipSlot_1 = { 3f, 6f, 4f, 6f, 6f, 6f, 5f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f };
+    public static float[] ClipSlot_2 = { 4f, 7f, 5f, 7f, 7f, 7f, 5f, 2f, 2f, 2f, 1f, 1f, 2f, 1f, 2f };
+    public static float[] ClipSlot_3 = { 5f, 8f, 7f, 8f, 8f, 8f, 5f, 3f, 3f, 3f, 1f, 1f, 2f, 1f, 2f };
+    public static float[] ClipSlot_4 = { 8f, 9f, 9f, 9f, 9f, 9f, 10f, 4f, 4f, 4f, 2f, 2f, 2f, 2f, 2f };
 
-    private float[] RelodSlot_1 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f };
-    private float[] RelodSlot_2 = { 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.2f };
-    private float[] RelodSlot_3 = { 0.1f, 0.1f, 0.3f, 0.1f, 0.1f, 0.1f, 0.3f, 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.2f, 0.2f, 0.2f };
-    private float[] RelodSlot_4 = { 0.2f, 0.2f, 0.4f, 0.1f, 0.2f, 0.2f, 0.4f, 0.1f, 0.1f, 0.1f,0.2f, 0.2f, 0.2f, 0.2f, 0.2f };
+    public static float[] RelodSlot_1 = { 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f };
+    public static float[] RelodSlot_2 = { 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.1f, 0.2f };
+    public static float[] RelodSlot_3 = { 0.1f, 0.1f, 0.3f, 0.1f, 0.1f, 0.1f, 0.3f, 0.1f, 0.1f, 0.1f, 0.1f, 0.2f, 0.2f, 0.2f, 0.2f };
+    public static float[] RelodSlot_4 = { 0.2f, 0.2f, 0.4f, 0.1f, 0.2f, 0.2f, 0.4f, 0.1f, 0.1f, 0.1f,0.2f, 0.2f, 0.2f, 0.2f, 0.2f };
 
-    private int[] Weapon_Prize_Coin = {0,5000,30000,40000,50000,58000,65000,7200,11500,22000,0,24000,28500,31500,35500};
+    public static int[] Weapon_Prize_Coin = {0,5000,30000,40000,50000,58000,65000,7200,11500,22000,0,24000,28500,31500,35500};
     private int[] Weapon_Prize_Gems = {0,50,300,400,500,580,650,72,115,220,0,240,285,315,355};
 
     private string[] Weapon_Name = {"ACP SMITH", "BERETTAS", "AK47", "CZ805", "COBRA", "DEFIANT", "ABYSS", "MOS 500", "KGS", "CROTA", "SVD", "CHYTAC M200", "ARCUS", "MYTHS", "CONDUIT"};

@@ -120,7 +120,11 @@ public static class Scenes
 	static UnityEngine.Object Placeholder(Type t, string name, string key, GameObject on)
 	{
 		if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
-			return (UnityEngine.Object)Activator.CreateInstance(t);
+		{
+			var asset = (UnityEngine.Object)Activator.CreateInstance(t);
+			asset.name = name;
+			return asset;
+		}
 		GameObject g = on;
 		if (g == null)
 		{

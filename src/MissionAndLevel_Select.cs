@@ -212,8 +212,8 @@ public class MissionAndLevel_Select : MonoBehaviour {
 	public void DM()
 	{
 
-		// The upper bound is exclusive, so RandomNumber is 1 to 7.
-		int RandomNumber = UnityEngine.Random.Range (1,8);
+		// The upper bound is exclusive, so RandomNumber is 1 to 8.
+		int RandomNumber = UnityEngine.Random.Range (1,9);
 		PlayerPrefs.SetInt ("Mission", RandomNumber);
 
 		Debug.Log ("RandomMission: " + RandomNumber);

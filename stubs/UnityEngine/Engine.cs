@@ -27,7 +27,11 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			foreach (GameObject g in objects.ToArray()) g.destroyed = true;
+			foreach (GameObject g in objects.ToArray())
+			{
+				foreach (Component c in g.components) c.destroyed = true;
+				g.destroyed = true;
+			}
 			objects.Clear(); destroyQueue.Clear(); loads.Clear(); Errors.Clear();
 			pendingScene = null; SceneName = "";
 			Time.Reset(); Input.Reset(); PlayerPrefs.DeleteAll(); Resources.cache.Clear();

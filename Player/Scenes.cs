@@ -64,8 +64,11 @@ public static class Scenes
 	// Fields that the scene points at one of its own objects rather than a placeholder.
 	static readonly Dictionary<string, string> Links = new Dictionary<string, string> {
 		{ "RUN_bullet_New.first_cameraa", "Main Camera" }, { "RUN_bullet_New.first_camera", "Main Camera" },
-		{ "Zoom_sc.first_camera", "Main Camera" }, { "rotateobject.maincamera", "Main Camera" },
+		{ "Zoom_sc.first_camera", "Main Camera" }, { "rotateobject.maincamera", "Main Camera" }, { "Zoom_sc.sld", "SliderZoom" },
 	};
+
+	// Fields whose objects the scene holds turned off until the game turns them on.
+	static bool Hidden(string key) { return key.StartsWith("spawn_enemy.subpoint_"); }
 
 	// Scripts that the placeholders of a field carry.
 	static readonly Dictionary<string, Type> Carries = new Dictionary<string, Type> {
@@ -105,19 +108,20 @@ public static class Scenes
 				if (a != null && a.Length > 0) continue;
 				Type e = f.FieldType.GetElementType();
 				a = Array.CreateInstance(e, ArrayLength);
-				for (int i = 0; i < ArrayLength; i++) a.SetValue(Placeholder(e, f.Name + i, key, null), i);
+				for (int i = 0; i < ArrayLength; i++) a.SetValue(Placeholder(e, f.Name + i, key, null, m), i);
 				f.SetValue(m, a);
 			}
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && (f.GetValue(m) as UnityEngine.Object) == null)
 			{
 				GameObject linked = null;
 				if (Links.TryGetValue(key, out string to) || byName.ContainsKey(to = f.Name)) linked = byName.GetValueOrDefault(to);
-				f.SetValue(m, Placeholder(f.FieldType, f.Name, key, linked));
+				f.SetValue(m, Placeholder(f.FieldType, f.Name, key, linked, m));
 			}
 		}
 	}
 
-	static UnityEngine.Object Placeholder(Type t, string name, string key, GameObject on)
+	// A placeholder is a child of the object whose field it fills, and goes or stays with it.
+	static UnityEngine.Object Placeholder(Type t, string name, string key, GameObject on, MonoBehaviour owner)
 	{
 		if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
 		{
@@ -129,6 +133,8 @@ public static class Scenes
 		if (g == null)
 		{
 			g = new GameObject(name) { placeholder = true };
+			g.transform.SetParent(owner.transform, false);
+			if (Hidden(key)) g.SetActive(false);
 			if (Carries.TryGetValue(key, out Type carried)) g.AddComponent(carried);
 		}
 		if (t == typeof(GameObject)) return g;

@@ -34,3 +34,51 @@ static class Play
 		return ((Text)script.GetType().GetField(field).GetValue(script)).text;
 	}
 }
+
+// What a map holds that the scene table leaves to the test: enemies, bullets and prefabs.
+static class Map
+{
+	// Opens a map at a level, as the loading screen leaves it.
+	public static void Open(string scene, int city, int level)
+	{
+		Play.Open("Splash");
+		PlayerPrefs.SetInt("city", city);
+		PlayerPrefs.SetInt("CurrentLevel", level);
+		PlayerPrefs.SetInt("PRIMARY_GUN", 1);
+		PlayerPrefs.SetInt("FirstTimeDemo", 1);
+		Engine.LoadScene(scene);
+		Engine.Frame();
+	}
+
+	// A prefab outside the scene, with its scripts.
+	public static GameObject Prefab(string name, params System.Type[] scripts)
+	{
+		var g = (GameObject)Resources.Load(name);
+		foreach (System.Type t in scripts) g.AddComponent(t);
+		return g;
+	}
+
+	// A soldier at a point, whose body part carries the tag that bullets test.
+	public static Enemy_Health Enemy(Vector3 at, string part = "spine")
+	{
+		var root = new GameObject("enemy");
+		root.transform.position = at;
+		var body = new GameObject(part) { tag = part };
+		body.transform.SetParent(root.transform, false);
+		body.AddComponent<BoxCollider>().size = new Vector3(1, 2, 1);
+		var health = root.AddComponent<Enemy_Health>();
+		health.deadreplace = Prefab("dead_body", typeof(death_sc));
+		return health;
+	}
+
+	// The gun's bullet: it flies forward and hurts what it hits.
+	public static Transform Bullet()
+	{
+		GameObject b = Prefab("bullet", typeof(SimpleBullet), typeof(pistolbull));
+		b.AddComponent<Rigidbody>().useGravity = false;
+		b.AddComponent<SphereCollider>().radius = 0.1f;
+		b.GetComponent<pistolbull>().bloodeffect = (GameObject)Resources.Load("blood");
+		Play.Script<RUN_bullet_New>().prefab = b.transform;
+		return b.transform;
+	}
+}

@@ -42,11 +42,9 @@ namespace UnityEngine.UI
 		public bool interactable = true;
 	}
 
+	// Its range is the scene's, which is not here: the value is kept as set.
 	public class Slider : Behaviour
 	{
-		public float minValue;
-		public float maxValue = 1;
-		float v;
-		public float value { get { return v; } set { v = Mathf.Clamp(value, minValue, maxValue); } }
+		public float value;
 	}
 }

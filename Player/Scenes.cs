@@ -58,7 +58,8 @@ public static class Scenes
 			new Item("spawn_enemy", typeof(spawn_enemy)), new Item("ItemDisplay_PlayArea", typeof(ItemDisplay_PlayArea)),
 			new Item("RUN_bullet_New", typeof(RUN_bullet_New)), new Item("FirstTimeDemo_PlayArea", typeof(FirstTimeDemo_PlayArea)),
 			new Item("FirstTimeStartDemo", typeof(FirstTimeStartDemo)), new Item("CurrentMission_PauseAlert", typeof(CurrentMission_PauseAlert)),
-			new Item("FailUnlimited", typeof(FailUnlimited)), new Item("SliderZoom", typeof(SliderZoom)), new Item("SliderControl", typeof(SliderControl)) };
+			new Item("FailUnlimited", typeof(FailUnlimited)), new Item("SliderZoom", typeof(SliderZoom)), new Item("SliderControl", typeof(SliderControl)),
+			new Item("LevelComplete", typeof(Levels_Text)) };
 	}
 
 	// Fields that the scene points at one of its own objects rather than a placeholder.

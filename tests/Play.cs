@@ -68,6 +68,7 @@ static class Map
 		body.AddComponent<BoxCollider>().size = new Vector3(1, 2, 1);
 		var health = root.AddComponent<Enemy_Health>();
 		health.deadreplace = Prefab("dead_body", typeof(death_sc));
+		health.die = new[] { new AudioClip() };
 		return health;
 	}
 

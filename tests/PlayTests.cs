@@ -88,3 +88,103 @@ public class PlayTests
 		Assert.Equal(581f, enemy.health1);
 	}
 }
+
+public class FireTests
+{
+	static string Ammo() { return Play.Text(Play.Script<RUN_bullet_New>(), "BuletTXT"); }
+	static int Bullets(Transform prefab)
+	{
+		int n = 0;
+		foreach (GameObject g in Engine.Objects()) if (g.name == prefab.name + "(Clone)" && g.activeSelf) n++;
+		return n;
+	}
+
+	[Fact]
+	public void APressFiresSpendsAmmoAndReloadsAnEmptyClip()
+	{
+		Map.Open("boat map night", 1, 1);
+		Transform bullet = Map.Bullet();
+		RUN_bullet_New gun = Play.Script<RUN_bullet_New>();
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.1f);
+		Assert.Equal("2/3", Ammo());
+		Assert.Equal(1, Bullets(bullet));
+		// Gun 1 fires 0.2 times a second: one shot each 5 seconds while held.
+		Play.Wait(10f);
+		Assert.Equal("0/3", Ammo());
+		Play.Wait(5f);
+		Assert.False(gun.fire_bt.interactable);
+		Assert.Equal(0, PlayerPrefs.GetInt("start_firing"));
+		Play.Wait(2f);
+		Assert.True(gun.fire_bt.interactable);
+		Assert.Equal("3/3", Ammo());
+		// The press after a reload arms the gun again; the next shot fires a bullet.
+		Play.Wait(5f);
+		Assert.Equal(1, PlayerPrefs.GetInt("camera_fire_delay"));
+		Play.Wait(5f);
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Assert.Equal("2/3", Ammo());
+	}
+
+	[Fact]
+	public void AShotgunShotKicksTheCamera()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("PRIMARY_GUN", 8);
+		Map.Bullet();
+		Transform cam = Play.Find("Main Camera").transform;
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.1f);
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Assert.Equal("0/1", Ammo());
+		Assert.InRange(cam.eulerAngles.x, 359f, 359.9f);
+	}
+
+	[Fact]
+	public void AKillEndsTheLevelWithStarsMoneyAndTheWayBack()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("Mission", 1);
+		PlayerPrefs.SetInt("CHK_CompleteLevel", 1);
+		Enemy_Health enemy = Map.Enemy(new Vector3(0, 0, 10));
+		Map.Bullet();
+		Play.Wait(0.1f);
+		Board_sc.remainkilled = 1;
+		enemy.health1 = 10;
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.5f);
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Assert.Equal(-9f, enemy.health1);
+		Assert.False(enemy.gameObject.activeSelf);
+		Play.Wait(1f);
+		Assert.Equal(1, Board_sc.totalkilled);
+		Play.Wait(4f);
+		Board_sc board = Play.Script<Board_sc>();
+		Assert.True(Play.Shown(board, "levelcomplited"));
+		Assert.InRange(PlayerPrefs.GetInt("1_STAR"), 1, 3);
+		Assert.Equal(2, PlayerPrefs.GetInt("CHK_CompleteLevel"));
+		Assert.Equal(13, PlayerPrefs.GetInt("Set_XP"));
+		Assert.True(PlayerPrefs.GetInt("LevelReward") > 0);
+		Assert.Equal(PlayerPrefs.GetInt("LevelReward"), PlayerPrefs.GetInt("ELITE_MONEY"));
+		Play.Click("PlayArea.Continue_Click");
+		Assert.Equal("ChooseGun", Engine.SceneName);
+		Play.Wait(0.1f);
+		Assert.True(Play.Shown(Play.Script<ChooseGun>(), "AfterlvlChoosWeapon"));
+	}
+
+	[Fact]
+	public void RetryAfterALossOffersTheUpgrade()
+	{
+		Map.Open("boat map night", 1, 1);
+		Play.Find("MainPlayer").GetComponent<playerhealth>().ApplyDamage(100);
+		Play.Wait(3.5f);
+		Assert.True(Play.Shown(Play.Script<Board_sc>(), "levelfailed"));
+		Assert.Equal(0f, Time.timeScale);
+		Play.Click("PlayArea.Retry_Click");
+		Play.Wait(0.1f);
+		Assert.Equal("ChooseGun", Engine.SceneName);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(Play.Shown(Play.Script<ChooseGun>(), "UpgradeYour_GunCan"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RETRY_BTN_PRESSED"));
+	}
+}

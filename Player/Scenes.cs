@@ -52,7 +52,8 @@ public static class Scenes
 		if (!Maps.Contains(scene)) throw new ArgumentException("No scene named " + scene);
 		return new[] {
 			new Item("Main Camera", typeof(Camera), typeof(PlayArea), typeof(raycast_fire), typeof(rotateobject), typeof(Zoom_sc), typeof(slow_motion_ray)),
-			Sound, new Item("ScopeSmall"), new Item("MainPlayer", typeof(playerhealth)), new Item("Second_Camera", typeof(Camera)),
+			Sound, new Item("ScopeSmall"), new Item("MainPlayer", typeof(playerhealth)), new Item("Second_Camera", typeof(Camera), typeof(SmoothFollow)),
+			new Item("SLOW-MOTION-BULLET-DISPLAY", typeof(bullet_clone)),
 			new Item("PlayArea", typeof(Canvas)), new Item("HeadShot_Icon"), new Item("LVL_Comp_Camera", typeof(Camera)),
 			new Item("Board_sc", typeof(Board_sc)), new Item("Timer_PlayArea", typeof(Timer_PlayArea)),
 			new Item("spawn_enemy", typeof(spawn_enemy)), new Item("ItemDisplay_PlayArea", typeof(ItemDisplay_PlayArea)),

@@ -46,6 +46,8 @@ static class Map
 		PlayerPrefs.SetInt("CurrentLevel", level);
 		PlayerPrefs.SetInt("PRIMARY_GUN", 1);
 		PlayerPrefs.SetInt("FirstTimeDemo", 1);
+		RUN_bullet_New.fire2 = false;
+		RUN_bullet_New.ammobox = false;
 		Engine.LoadScene(scene);
 		Engine.Frame();
 	}

@@ -151,6 +151,8 @@ public class FireTests
 		Play.Wait(0.1f);
 		Board_sc.remainkilled = 1;
 		enemy.health1 = 10;
+		// The scope looks away, so the last kill is a plain shot, not the slow-motion one.
+		Play.Find("Main Camera").transform.Rotate(0, 90, 0);
 		Play.Click("RUN_bullet_New.Onpointerdown");
 		Play.Wait(0.5f);
 		Play.Click("RUN_bullet_New.Onpointerup");
@@ -186,5 +188,121 @@ public class FireTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(Play.Shown(Play.Script<ChooseGun>(), "UpgradeYour_GunCan"));
 		Assert.Equal(0, PlayerPrefs.GetInt("RETRY_BTN_PRESSED"));
+	}
+}
+
+public class FinishAndItemTests
+{
+	[Fact]
+	public void TheLastKillFiresTheSlowMotionBulletThatEndsTheLevel()
+	{
+		Map.Open("boat map night", 1, 1);
+		GameObject slow = Map.Prefab("slow_bullet", typeof(SimpleBullet), typeof(calsatro_bullet));
+		slow.AddComponent<Rigidbody>().useGravity = false;
+		slow.AddComponent<SphereCollider>();
+		Enemy_Health enemy = Map.Enemy(new Vector3(0, 0, 20));
+		Map.Bullet();
+		Play.Wait(0.1f);
+		Board_sc.remainkilled = 1;
+		enemy.health1 = 10;
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Assert.Equal(1, PlayerPrefs.GetInt("slow_motion_running"));
+		Assert.NotNull(Play.Find("slow_bullet(Clone)"));
+		Assert.False(RUN_bullet_New.fire2);
+		Play.Wait(0.1f);
+		Assert.True(Time.timeScale < 1);
+		Play.Wait(3f);
+		Assert.Equal(0, PlayerPrefs.GetInt("slow_motion_running"));
+		Assert.Equal(0, Board_sc.remainkilled);
+		Play.Wait(4f);
+		Assert.True(Play.Shown(Play.Script<Board_sc>(), "levelcomplited"));
+	}
+
+	[Fact]
+	public void ItemsInPlayGrenadeFirstAidAndAmmoBox()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("equippeditem", 1);
+		PlayerPrefs.SetInt("equippeditem2", 2);
+		PlayerPrefs.SetInt("equippeditem3", 3);
+		PlayerPrefs.SetInt("granade", 1);
+		PlayerPrefs.SetInt("firstaidkit", 1);
+		PlayerPrefs.SetInt("ammobox", 1);
+		Map.Bullet();
+		Play.Wait(0.1f);
+		ItemDisplay_PlayArea items = Play.Script<ItemDisplay_PlayArea>();
+		Assert.Equal("1", items.TXT_Item[0].text);
+
+		Play.Click("ItemDisplay_PlayArea.Item1_Click");
+		Assert.Equal(0, PlayerPrefs.GetInt("granade"));
+		Assert.False(items.Item1BT.interactable);
+		Play.Wait(2.1f);
+		GameObject bomb = Play.Find("bomb(Clone)");
+		Assert.NotNull(bomb);
+		Assert.True(bomb.GetComponent<Rigidbody>().velocity.z > 0);
+
+		Play.Find("MainPlayer").GetComponent<playerhealth>().ApplyDamage(50);
+		Play.Click("ItemDisplay_PlayArea.Item2_Click");
+		Assert.True(PlayerGunDisplay.Injection);
+		Assert.False(items.fire_bt.interactable);
+		Play.Wait(2.1f);
+		Assert.False(PlayerGunDisplay.Injection);
+		Assert.True(Board_sc.health > 50);
+
+		Play.Click("ItemDisplay_PlayArea.Item3_Click");
+		Assert.True(RUN_bullet_New.ammobox);
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.1f);
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Assert.Equal("3/3", Play.Text(Play.Script<RUN_bullet_New>(), "BuletTXT"));
+		Play.Wait(15f);
+		Assert.False(RUN_bullet_New.ammobox);
+	}
+
+	[Fact]
+	public void GoldBulletsHitForAHundredThousand()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("equippeditem", 4);
+		PlayerPrefs.SetInt("goldbullet", 1);
+		Enemy_Health enemy = Map.Enemy(new Vector3(0, 0, 10));
+		Map.Bullet();
+		Play.Wait(0.1f);
+		Play.Click("ItemDisplay_PlayArea.Item1_Click");
+		Assert.Equal(1, PlayerPrefs.GetInt("GoldBullet"));
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.3f);
+		Assert.Equal(600f - 100000f, enemy.health1);
+	}
+
+	[Fact]
+	public void TheFirstLevelTeachesAimFireKillAndTheKit()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("FirstTimeDemo", 0);
+		Engine.LoadScene("boat map night");
+		Play.Wait(0.1f);
+		FirstTimeDemo_PlayArea demo = Play.Script<FirstTimeDemo_PlayArea>();
+		Assert.True(demo.Task1.activeSelf);
+		Enemy_Health enemy = Map.Enemy(new Vector3(0, 0, 10));
+		Map.Bullet();
+		Play.Wait(0.1f);
+		Assert.Equal(1, PlayerPrefs.GetInt("DemoTask"));
+		Assert.True(demo.Task2.activeSelf);
+		enemy.health1 = 10;
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Assert.Equal(2, PlayerPrefs.GetInt("DemoTask"));
+		Play.Wait(1.5f);
+		Assert.Equal(3, PlayerPrefs.GetInt("DemoTask"));
+		Assert.True(demo.Task4.activeSelf);
+		// Steps 3 to 8 wait on actions that no script here carries.
+		PlayerPrefs.SetInt("DemoTask", 8);
+		PlayerPrefs.SetInt("equippeditem", 2);
+		PlayerPrefs.SetInt("firstaidkit", 1);
+		Play.Wait(0.1f);
+		Play.Click("ItemDisplay_PlayArea.Item1_Click");
+		Play.Wait(0.1f);
+		Assert.Equal(1, PlayerPrefs.GetInt("FirstTimeDemo"));
+		Assert.False(demo.Task8.activeSelf);
 	}
 }

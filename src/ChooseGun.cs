@@ -507,13 +507,13 @@ public class ChooseGun : MonoBehaviour
         {
             AllGun[i].GetComponent<swipe2>().enabled = false;
         }
+        GUN_IDNEX = PlayerPrefs.GetInt("PRIMARY_GUN");
         U_BulletBT();
         GunDisplay.SetActive(true);
         EquipGunDisplay.SetActive(false);
         ChoosWeapon.enabled = false;
         AfterlvlChoosWeapon.enabled = false;
         UpgardeWeapon.enabled = true;
-        GUN_IDNEX = PlayerPrefs.GetInt("PRIMARY_GUN");
     }
 
     public void Upgrade_Secondary()
@@ -522,13 +522,13 @@ public class ChooseGun : MonoBehaviour
         {
             AllGun[i].GetComponent<swipe2>().enabled = false;
         }
+        GUN_IDNEX = PlayerPrefs.GetInt("SECONDARY_GUN");
         U_BulletBT();
         GunDisplay.SetActive(true);
         EquipGunDisplay.SetActive(false);
         ChoosWeapon.enabled = false;
         AfterlvlChoosWeapon.enabled = false;
         UpgardeWeapon.enabled = true;
-        GUN_IDNEX = PlayerPrefs.GetInt("SECONDARY_GUN");
     }
     
     void Update()
@@ -1011,6 +1011,7 @@ public class ChooseGun : MonoBehaviour
         EquipGunDisplay.SetActive(false);
         ItemBT();
         ITEM_IDNEX = PlayerPrefs.GetInt("equippeditem");
+        ShowItem(ITEM_IDNEX);
         for (int i = 0; i < AllGun.Length; i++)
         {
             AllGun[i].GetComponent<swipe2>().enabled = true;
@@ -1026,6 +1027,7 @@ public class ChooseGun : MonoBehaviour
         EquipGunDisplay.SetActive(false);
         ItemBT();
         ITEM_IDNEX = PlayerPrefs.GetInt("equippeditem2");
+        ShowItem(ITEM_IDNEX);
         for (int i = 0; i < AllGun.Length; i++)
         {
             AllGun[i].GetComponent<swipe2>().enabled = true;
@@ -1041,6 +1043,7 @@ public class ChooseGun : MonoBehaviour
         EquipGunDisplay.SetActive(false);
         ItemBT();
         ITEM_IDNEX = PlayerPrefs.GetInt("equippeditem3");
+        ShowItem(ITEM_IDNEX);
         for (int i = 0; i < AllGun.Length; i++)
         {
             AllGun[i].GetComponent<swipe2>().enabled = true;
@@ -2001,6 +2004,20 @@ public class ChooseGun : MonoBehaviour
         ItemInfoTXT.text = "Increase Your Health Full";
         BuyItemMoney.text = "1000";
         BuyItemGold.text = "10";
+    }
+
+    /// <summary>
+    /// Shows an item's own text and prices by its index (Item_4 is empty, so 4 to 6 are Item_5
+    /// to Item_7).
+    /// </summary>
+    void ShowItem(int index)
+    {
+        if (index == 1) Item_1();
+        else if (index == 2) Item_2();
+        else if (index == 3) Item_3();
+        else if (index == 4) Item_5();
+        else if (index == 5) Item_6();
+        else if (index == 6) Item_7();
     }
 
     public void EquipItemCanOpen()
@@ -3094,6 +3111,27 @@ public class ChooseGun : MonoBehaviour
                 GunName[i].enabled = false;
             }
             ItemObject.SetActive(true);
+        }
+    }
+    /// <summary>
+    /// The EquipBT button of an owned gun: a sniper (11 to 15) takes the second slot, any other
+    /// gun the first, and play uses it from then on.
+    /// </summary>
+    public void EquipWeaponBT()
+    {
+        BTNSound();
+        if (PlayerPrefs.GetInt("ZF3D_GUN_" + GUN_IDNEX + "_BUY") == 1)
+        {
+            if (GUN_IDNEX >= 11)
+            {
+                PlayerPrefs.SetInt("EquippedGun2", GUN_IDNEX);
+                PlayerPrefs.SetInt("SECONDARY_GUN", GUN_IDNEX);
+            }
+            else
+            {
+                PlayerPrefs.SetInt("EquippedGun1", GUN_IDNEX);
+                PlayerPrefs.SetInt("PRIMARY_GUN", GUN_IDNEX);
+            }
         }
     }
     public void BuyWeaponByMoney()

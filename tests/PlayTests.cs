@@ -306,3 +306,15 @@ public class FinishAndItemTests
 		Assert.False(demo.Task8.activeSelf);
 	}
 }
+
+public class PauseTests
+{
+	[Fact]
+	public void ThePauseAlertShowsTheLevelAndItsGoal()
+	{
+		Map.Open("damaged city", 2, 12);
+		CurrentMission_PauseAlert pause = Play.Script<CurrentMission_PauseAlert>();
+		Assert.Equal("LEVEL 12", pause.Level_Text[0].text);
+		Assert.NotEqual("", pause.displyyyy_tx.text);
+	}
+}

@@ -80,11 +80,16 @@ public static class Scenes
 	public static bool Has(string scene) { return scene == "Splash" || scene == "ChooseGun" || scene == "Loading" || Maps.Contains(scene); }
 
 	// The engine's scene loader: builds the scene's objects, wires their fields, then wakes them.
-	public static void Build(string scene)
+	public static void Build(string scene) { Place(Table(scene)); }
+
+	// One more object in the scene now, wired as the scene would hold it (an actor of a map).
+	public static GameObject Add(string name, params Type[] scripts) { return Place(new[] { new Item(name, scripts) })[0]; }
+
+	static List<GameObject> Place(Item[] items)
 	{
 		var made = new List<GameObject>();
 		var byName = new Dictionary<string, GameObject>();
-		foreach (Item item in Table(scene))
+		foreach (Item item in items)
 		{
 			var g = new GameObject(item.name) { placeholder = true };
 			g.SetActive(false);
@@ -95,6 +100,7 @@ public static class Scenes
 		foreach (GameObject g in made)
 			foreach (MonoBehaviour m in g.GetComponents<MonoBehaviour>()) Wire(m, byName);
 		foreach (GameObject g in made) g.SetActive(true);
+		return made;
 	}
 
 	static void Wire(MonoBehaviour m, Dictionary<string, GameObject> byName)

@@ -41,7 +41,7 @@ public class DroneMove : MonoBehaviour
 
 		foreach (Transform T in Temp)
 		{
-			if (T != transform)
+			if (T != pathGroup)
 			{
 				path.Add(T);
 			}

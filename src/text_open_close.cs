@@ -21,6 +21,7 @@ public class text_open_close : MonoBehaviour
 		// Alpha rises 0 to 1 in one second, then falls back.
 		float alpha = Mathf.PingPong (Time.time*1, 1);
 		
-		GetComponent <UnityEngine.UI.Text>().color = new Color(255, 151, 000, alpha);
+		// Orange: Color takes 0 to 1, so 151 of 255 for green.
+		GetComponent <UnityEngine.UI.Text>().color = new Color(1f, 151f / 255f, 0f, alpha);
 	}
 }

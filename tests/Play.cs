@@ -85,3 +85,51 @@ static class Map
 		return b.transform;
 	}
 }
+
+// The player's side of a map, as the actors find it: the spot they aim at, the body their bullets
+// hit, and the bomb target.
+static class Player
+{
+	public static void Place(Vector3 at)
+	{
+		var aim = new GameObject("jeep_fire_target") { tag = "jeep_fire_target" };
+		aim.transform.position = at;
+		var body = new GameObject("player_body") { tag = "myplayer" };
+		body.transform.position = at;
+		body.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
+		new GameObject("bomb_target_p").transform.position = at;
+	}
+
+	// An enemy's bullet: it flies forward and hurts the player it hits.
+	public static Transform EnemyBullet()
+	{
+		GameObject b = Map.Prefab("enemy_bullet", typeof(SimpleBullet), typeof(Destroybullet));
+		b.AddComponent<Rigidbody>().useGravity = false;
+		b.AddComponent<SphereCollider>().radius = 0.1f;
+		return b.transform;
+	}
+
+	public static Transform Point(Vector3 at, string name = "point")
+	{
+		var p = new GameObject(name);
+		p.transform.position = at;
+		return p.transform;
+	}
+
+	// A part of an actor that the player's bullets test by its tag.
+	public static Transform Part(GameObject actor, string tag)
+	{
+		var part = new GameObject(tag) { tag = tag };
+		part.transform.SetParent(actor.transform, false);
+		part.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
+		return part.transform;
+	}
+
+	// The player's bullet, fired from just in front of a part at it.
+	public static void Shoot(Transform part)
+	{
+		Transform bullet = Play.Script<RUN_bullet_New>().prefab;
+		Object.Instantiate(bullet, part.position - new Vector3(0, 0, 3), Quaternion.identity);
+		Play.Wait(0.1f);
+	}
+}

@@ -1,0 +1,337 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The other actors of a map: waves, soldiers, vehicles, aircraft, robots, hostages and effects.
+public class ActorTests
+{
+	[Fact]
+	public void WavesComeByLevelCityAndKills()
+	{
+		Map.Open("boat map night", 1, 2);
+		spawn_enemy waves = Play.Script<spawn_enemy>();
+		Play.Wait(0.1f);
+		Assert.Equal(6, Board_sc.remainkilled);
+		Assert.True(waves.subpoint_2[2].activeSelf);
+		Assert.False(waves.subpoint_2[3].activeSelf);
+		Board_sc.totalkilled = 2;
+		Play.Wait(0.1f);
+		Assert.True(waves.subpoint_2[4].activeSelf);
+		Assert.False(waves.subpoint_2[5].activeSelf);
+		Board_sc.totalkilled = 4;
+		Play.Wait(0.1f);
+		Assert.True(waves.subpoint_2[5].activeSelf);
+	}
+
+	[Fact]
+	public void ALevelFiledUnderAnotherCityStartsNothing()
+	{
+		Map.Open("boat map night", 2, 2);
+		Board_sc.remainkilled = 99;
+		Play.Wait(0.1f);
+		Assert.Equal(99, Board_sc.remainkilled);
+		Assert.False(Play.Script<spawn_enemy>().subpoint_2[0].activeSelf);
+	}
+
+	[Fact]
+	public void ASoldierTakesCoverAndFiresAtThePlayer()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		GameObject soldier = Scenes.Add("soldier", typeof(Enemy_AI));
+		soldier.transform.position = new Vector3(0, 0, 30);
+		Enemy_AI ai = soldier.GetComponent<Enemy_AI>();
+		ai.who_am_i = 1;
+		ai.provide_time = 100;
+		ai.TargetPoint[0] = Player.Point(new Vector3(5, 0, 30));
+		ai.prefab = Player.EnemyBullet();
+		Play.Wait(1f);
+		Assert.True(soldier.GetComponent<UnityEngine.AI.NavMeshAgent>().remainingDistance < 3f);
+		Assert.Equal(100f, Board_sc.health);
+		Play.Wait(3f);
+		Assert.InRange(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)), 0f, 0.5f);
+		Assert.True(Board_sc.health < 100f);
+	}
+}
+
+public class VehicleTests
+{
+	[Fact]
+	public void AJeepStopsAtItsPostFiresAndBlowsUp()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Player.Point(new Vector3(10, 0, 40), "JeepPOS1");
+		Map.Bullet();
+		GameObject jeep = Scenes.Add("jeep", typeof(JeepFire_AI));
+		jeep.transform.position = new Vector3(0, 0, 40);
+		JeepFire_AI ai = jeep.GetComponent<JeepFire_AI>();
+		ai.who_am_i = 1;
+		ai.prefab = Player.EnemyBullet();
+		Transform body = Player.Part(jeep, "jeep");
+		Play.Wait(0.1f);
+		// Wheels still turning: the jeep takes no damage.
+		float full = ai.health1;
+		Player.Shoot(body);
+		Assert.Equal(full, ai.health1);
+		Play.Wait(4f);
+		Assert.Equal(1, PlayerPrefs.GetInt("Stop_Wheel"));
+		Assert.True(Board_sc.health < 100f);
+		ai.health1 = 10;
+		Player.Shoot(body);
+		Assert.True(jeep == null);
+		Assert.Equal(1, Board_sc.totalkilled);
+	}
+
+	[Fact]
+	public void ThreeHitsOnTheJeepGunThenOneMoreBlowsItUp()
+	{
+		Map.Open("boat map night", 1, 1);
+		Map.Bullet();
+		PlayerPrefs.SetInt("Stop_Wheel", 1);
+		GameObject gun = Scenes.Add("JeepGun", typeof(JeepGunBlast));
+		Transform part = Player.Part(gun, "JeepGun");
+		for (int i = 0; i < 3; i++) Player.Shoot(part);
+		Assert.Equal(3, PlayerPrefs.GetInt("Blasttt"));
+		Assert.True(gun != null);
+		Player.Shoot(part);
+		Play.Wait(0.1f);
+		Assert.Equal(2, PlayerPrefs.GetInt("Gun_Blast"));
+		Assert.True(gun == null);
+	}
+
+	[Fact]
+	public void TheTruckStopsDropsItsMenAndBlowsUpOnlyWhenReady()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Player.Point(new Vector3(0, 0, 45), "TruckPOS1");
+		GameObject truck = Scenes.Add("truck", typeof(Truck_AI));
+		truck.transform.position = new Vector3(0, 0, 40);
+		Truck_AI ai = truck.GetComponent<Truck_AI>();
+		ai.who_am_i = 1;
+		ai.GenerateEnemy.SetActive(false);
+		Play.Wait(2f);
+		Assert.True(ai.GenerateEnemy.activeSelf);
+		Assert.False(truck.GetComponent<UnityEngine.AI.NavMeshAgent>().enabled);
+		ai.ApplyDamage(5000);
+		Assert.True(truck != null);
+		Play.Wait(15f);
+		ai.ApplyDamage(1);
+		Play.Wait(0.1f);
+		Assert.True(truck == null);
+	}
+
+	[Fact]
+	public void ACarBlowsUpOnItsEleventhHit()
+	{
+		Map.Open("boat map night", 1, 1);
+		Map.Bullet();
+		GameObject car = Scenes.Add("car", typeof(CarBlast));
+		car.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
+		for (int i = 0; i < 10; i++) Player.Shoot(car.transform);
+		Assert.True(car != null);
+		Player.Shoot(car.transform);
+		Play.Wait(0.1f);
+		Assert.True(car == null);
+		Assert.NotNull(Play.Find("Bomb_Blast(Clone)"));
+	}
+}
+
+public class AircraftTests
+{
+	[Fact]
+	public void TheHelicopterClosesInFiresAndFallsToBullets()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Map.Bullet();
+		GameObject heli = Scenes.Add("helicopter", typeof(helecoper_Ai));
+		heli.transform.position = new Vector3(0, 55, 200);
+		helecoper_Ai ai = heli.GetComponent<helecoper_Ai>();
+		ai.Terrorist_Bullet = Player.EnemyBullet();
+		Transform body = Player.Part(heli, "my_helicoopter");
+		Play.Wait(5.5f);
+		Assert.InRange(heli.transform.position.z, 150f, 190f);
+		Assert.NotNull(Play.Find("RPG_Missile(Clone)"));
+		Assert.Equal(4000f, ai.health1);
+		ai.health1 = 10;
+		Player.Shoot(body);
+		Assert.True(heli == null);
+		Assert.Equal(1, Board_sc.totalkilled);
+	}
+
+	[Fact]
+	public void ADroneFliesItsPathFiresAndFallsToBullets()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Map.Bullet();
+		Transform path = Player.Point(new Vector3(0, 20, 50), "path");
+		Player.Point(new Vector3(10, 20, 50)).SetParent(path, true);
+		Player.Point(new Vector3(-10, 20, 50)).SetParent(path, true);
+		GameObject drone = Scenes.Add("drone", typeof(Drone1_AI));
+		drone.transform.position = new Vector3(0, 20, 50);
+		Drone1_AI ai = drone.GetComponent<Drone1_AI>();
+		ai.pathGroup = path;
+		ai.speed = 5;
+		ai.distance = 1;
+		ai.prefab = Player.EnemyBullet();
+		Transform body = Player.Part(drone, "Drone_1");
+		Play.Wait(1f);
+		Assert.InRange(drone.transform.position.x, 4f, 6f);
+		Assert.True(Board_sc.health < 100f);
+		ai.health1 = 10;
+		Player.Shoot(body);
+		Assert.False(drone.activeSelf);
+		Assert.Equal(1, Board_sc.totalkilled);
+	}
+
+	[Fact]
+	public void AMovingDroneLapsItsWaypointsNotTheGroupPivot()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Transform path = Player.Point(new Vector3(0, 20, 50), "path");
+		Player.Point(new Vector3(10, 20, 50)).SetParent(path, true);
+		Player.Point(new Vector3(20, 20, 50)).SetParent(path, true);
+		GameObject drone = Scenes.Add("drone", typeof(DroneMove));
+		drone.transform.position = new Vector3(10, 20, 50);
+		DroneMove move = drone.GetComponent<DroneMove>();
+		move.pathGroup = path;
+		move.speed = 10;
+		move.distance = 0.5f;
+		// Out to the second point, back to the first, and never through the pivot at x = 0.
+		float least = 100;
+		for (int i = 0; i < 200; i++)
+		{
+			Play.Wait(0.02f);
+			least = Mathf.Min(least, drone.transform.position.x);
+		}
+		Assert.InRange(least, 9f, 11f);
+	}
+}
+
+public class RobotTests
+{
+	[Fact]
+	public void ARobotWalksToAPostFiresMissilesAndFallsToBullets()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Map.Bullet();
+		for (int i = 1; i <= 5; i++) Player.Point(new Vector3(i * 4, 0, 40), "RoboPOS" + i);
+		GameObject robot = Scenes.Add("robot", typeof(Robot_AI));
+		robot.transform.position = new Vector3(0, 0, 40);
+		Robot_AI ai = robot.GetComponent<Robot_AI>();
+		ai.TargetPoint = new Transform[5];
+		ai.prefab = Player.EnemyBullet();
+		Transform body = Player.Part(robot, "robot1");
+		Play.Wait(8f);
+		Assert.True(Board_sc.health < 100f);
+		Assert.Equal(1, PlayerPrefs.GetInt("Stop_Wheel"));
+		ai.health1 = 10;
+		Player.Shoot(body);
+		Assert.True(robot == null);
+		Assert.Equal(1, Board_sc.totalkilled);
+	}
+
+	[Fact]
+	public void TheBossFightsAndFallsToBullets()
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		Map.Bullet();
+		for (int i = 1; i <= 5; i++) Player.Point(new Vector3(i * 4, 0, 40), "RoboPOS" + i);
+		GameObject boss = Scenes.Add("boss", typeof(boss_3));
+		boss.transform.position = new Vector3(0, 0, 40);
+		boss_3 ai = boss.GetComponent<boss_3>();
+		ai.TargetPoint = new Transform[5];
+		ai.prefab = Player.EnemyBullet();
+		Transform body = Player.Part(boss, "Boss3");
+		Play.Wait(8f);
+		Assert.True(Board_sc.health < 100f);
+		ai.health1 = 10;
+		Player.Shoot(body);
+		Play.Wait(3f);
+		Assert.Equal(1, Board_sc.totalkilled);
+	}
+}
+
+public class HostageTests
+{
+	[Fact]
+	public void AHostageRunsToSafetyAndShootingOneCostsTheHostage()
+	{
+		Map.Open("boat map night", 1, 1);
+		Map.Bullet();
+		for (int i = 1; i <= 4; i++) Player.Point(new Vector3(i * 5, 0, 40), "hostage-" + i);
+		GameObject safe = Scenes.Add("hostage", typeof(hostage_Ai));
+		safe.transform.position = new Vector3(0, 0, 40);
+		safe.GetComponent<hostage_Ai>().who_am_i = 1;
+		Play.Wait(2f);
+		Assert.False(safe.activeSelf);
+
+		GameObject shot = Scenes.Add("hostage", typeof(hostage_Ai));
+		shot.transform.position = new Vector3(0, 0, 60);
+		shot.GetComponent<hostage_Ai>().who_am_i = 4;
+		Play.Wait(0.1f);
+		Player.Shoot(Player.Part(shot, "hostage"));
+		Assert.Equal(0, Board_sc.Hostage_health);
+		Assert.Equal(0.5f, Time.timeScale);
+		// 1.5 seconds at half speed.
+		Play.Wait(3.1f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(shot.activeSelf);
+	}
+}
+
+public class EffectTests
+{
+	[Fact]
+	public void ScreenEffectsAnimateAndCleanUp()
+	{
+		Map.Open("boat map night", 1, 1);
+		GameObject label = Scenes.Add("label", typeof(text_open_close));
+		GameObject blood = Scenes.Add("blood", typeof(DestroyBlood));
+		GameObject spin = Scenes.Add("spin", typeof(RotationAnima));
+		Play.Wait(0.5f);
+		Color c = label.GetComponent<Text>().color;
+		Assert.Equal(1f, c.r);
+		Assert.InRange(c.g, 0.59f, 0.6f);
+		Assert.InRange(c.a, 0.4f, 0.6f);
+		Assert.NotEqual(Quaternion.identity, spin.transform.rotation);
+		Play.Wait(1f);
+		Assert.True(blood == null);
+	}
+}
+
+public class SoldierKindTests
+{
+	[Theory]
+	[InlineData(typeof(Target_Enemy_AI))]
+	[InlineData(typeof(FireAnemy_NOT_Target_AI))]
+	[InlineData(typeof(done_enemy_ai))]
+	[InlineData(typeof(BOMB_Demo))]
+	public void EachSoldierKindFiresBackOnceThePlayerHasFired(System.Type kind)
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		for (int i = 1; i <= 12; i++) Player.Point(new Vector3(i, 0, 35), "ground_" + i);
+		for (int i = 13; i <= 21; i++) Player.Point(new Vector3(i, 5, 35), "terrace_" + i);
+		GameObject soldier = Scenes.Add("soldier", kind);
+		soldier.transform.position = new Vector3(0, 0, 30);
+		kind.GetField("who_am_i").SetValue(soldier.GetComponent(kind), 1);
+		kind.GetField("provide_time").SetValue(soldier.GetComponent(kind), 100);
+		kind.GetField("prefab").SetValue(soldier.GetComponent(kind), Player.EnemyBullet());
+		Map.Bullet();
+		Play.Wait(3f);
+		Assert.Equal(100f, Board_sc.health);
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Assert.Equal(1, PlayerPrefs.GetInt("first_bull_fire"));
+		Play.Wait(10f);
+		Assert.True(Board_sc.health < 100f);
+		Assert.Empty(Engine.Errors);
+	}
+}

@@ -46,7 +46,7 @@ public class ActorTests
 		ai.TargetPoint[0] = Player.Point(new Vector3(5, 0, 30));
 		ai.prefab = Player.EnemyBullet();
 		Play.Wait(1f);
-		Assert.True(soldier.GetComponent<UnityEngine.AI.NavMeshAgent>().remainingDistance < 3f);
+		Assert.True(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)) < 3f);
 		Assert.Equal(100f, Board_sc.health);
 		Play.Wait(3f);
 		Assert.InRange(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)), 0f, 0.5f);

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: the frame loop in simulated time, messages, coroutines, Invoke,
-// scene loads, and the one entry (Engine.Run, Engine.Reset) that the host and the tests call.
+// Stand-in for the Unity engine: the frame loop in simulated time, messages, coroutines, scene
+// loads, and the one entry (Engine.Run, Engine.Reset) that the host and the tests call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -69,15 +69,7 @@ namespace UnityEngine
 					foreach (Component c in g.components.ToArray())
 						if (!(c is Behaviour b) || b.enabled) c.Tick(Time.deltaTime);
 			foreach (MonoBehaviour m in Behaviours())
-			{
-				foreach (Invocation i in m.invokes.ToArray())
-					if (i.at <= Time.time && m.invokes.Contains(i))
-					{
-						if (i.repeat < 0) m.invokes.Remove(i); else i.at += Math.Max(i.repeat, FrameTime);
-						Call(m, i.method, null);
-					}
 				foreach (Coroutine c in m.routines.ToArray()) c.Resume();
-			}
 			Each("LateUpdate");
 			foreach (AsyncOperation op in loads.ToArray()) op.Tick();
 			if (pendingScene != null) { string s = pendingScene; pendingScene = null; LoadScene(s); }
@@ -148,7 +140,7 @@ namespace UnityEngine
 				foreach (GameObject x in g.Tree())
 				{
 					foreach (Component c in x.components.ToArray())
-						if (c is MonoBehaviour m && m.awoken) { Call(m, "OnDestroy", null); m.invokes.Clear(); }
+						if (c is MonoBehaviour m && m.awoken) Call(m, "OnDestroy", null);
 					foreach (Component c in x.components) c.destroyed = true;
 					x.destroyed = true;
 					objects.Remove(x);
@@ -163,7 +155,6 @@ namespace UnityEngine
 					m.StopAllCoroutines();
 					if (m.enabled && m.gameObject.activeInHierarchy) Call(m, "OnDisable", null);
 					Call(m, "OnDestroy", null);
-					m.invokes.Clear();
 				}
 				c.destroyed = true;
 				c.gameObject.components.Remove(c);
@@ -201,14 +192,13 @@ namespace UnityEngine
 			string s = e.GetType().Name + ": " + e.Message + " in " + m.GetType().Name + "." + where + " on " + m.gameObject.name
 				+ " " + e.StackTrace?.Split('\n')[0].Trim();
 			Errors.Add(s);
-			Debug.LogError(s);
 		}
 
 		internal static Coroutine Start(MonoBehaviour m, IEnumerator routine, string method)
 		{
 			if (!m.gameObject.activeInHierarchy)
 			{
-				Debug.LogError("Coroutine couldn't be started because the game object '" + m.gameObject.name + "' is inactive!");
+				Errors.Add("Coroutine couldn't be started because the game object '" + m.gameObject.name + "' is inactive!");
 				return null;
 			}
 			var c = new Coroutine { owner = m, routine = routine, method = method };
@@ -216,8 +206,6 @@ namespace UnityEngine
 			c.Step();
 			return c;
 		}
-
-		public class Invocation { public string method; public float at; public float repeat; }
 	}
 
 	public class YieldInstruction { }
@@ -266,8 +254,6 @@ namespace UnityEngine
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -281,10 +267,7 @@ namespace UnityEngine
 	{
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
-		public static float fixedDeltaTime = Engine.FrameTime;
-		public static int frameCount { get; private set; }
+		internal static int frameCount { get; private set; }
 		static float scale = 1;
 		public static float timeScale
 		{
@@ -293,18 +276,15 @@ namespace UnityEngine
 		}
 		internal static void Advance(float dt)
 		{
-			frameCount++; unscaledTime += dt; deltaTime = dt * scale; time += deltaTime;
+			frameCount++; deltaTime = dt * scale; time += deltaTime;
 		}
-		internal static void Reset() { time = deltaTime = unscaledTime = 0; frameCount = 0; scale = 1; }
+		internal static void Reset() { time = deltaTime = 0; frameCount = 0; scale = 1; }
 	}
 
 	public static class Debug
 	{
-		// Off by default so the host's console shows the game; the host may turn it on.
-		public static bool echo;
-		public static void Log(object message) { if (echo) Console.WriteLine(message); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { if (echo) Console.Error.WriteLine(message); }
+		// Silent, so the host's console shows the game; scripts' errors are in Engine.Errors.
+		public static void Log(object message) { }
 		public static void DrawRay(Vector3 start, Vector3 dir) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 		public static void DrawLine(Vector3 start, Vector3 end) { }
@@ -351,8 +331,6 @@ namespace UnityEngine
 			Engine.loads.Add(op);
 			return op;
 		}
-		public static string loadedLevelName { get { return Engine.SceneName; } }
-		public static void Quit() { }
 	}
 
 	public static class Resources
@@ -375,19 +353,15 @@ namespace UnityEngine
 
 	public static class Handheld
 	{
-		public static int vibrations;
-		public static void Vibrate() { vibrations++; }
+		public static void Vibrate() { }
 	}
 }
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene { public string name; }
-
+	// Only named by the scripts' usings.
 	public static class SceneManager
 	{
 		public static void LoadScene(string name) { Application.LoadLevel(name); }
-		public static AsyncOperation LoadSceneAsync(string name) { return Application.LoadLevelAsync(name); }
-		public static Scene GetActiveScene() { return new Scene { name = Engine.SceneName }; }
 	}
 }

@@ -9,10 +9,8 @@ namespace UnityEngine
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly Task<string> request;
-		public string url { get; }
 		public WWW(string url)
 		{
-			this.url = url;
 			request = client.GetStringAsync(url);
 		}
 		// The request finishes within the frame that first asks, so simulated time stays in step.

@@ -11,7 +11,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
 		public Vector2 mainTextureOffset;
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
 	}
@@ -58,10 +57,7 @@ namespace UnityEngine
 			a.time = 0; a.playing = true;
 			return true;
 		}
-		public void CrossFade(string name) { Play(name); }
 		public void Stop() { foreach (AnimationState s in states.Values) { s.playing = false; s.time = 0; } }
-		public void Stop(string name) { AnimationState s = this[name]; s.playing = false; s.time = 0; }
-		public bool IsPlaying(string name) { return states.TryGetValue(name, out AnimationState s) && s.playing; }
 		public bool isPlaying { get { foreach (AnimationState s in states.Values) if (s.playing) return true; return false; } }
 		internal override void Tick(float dt)
 		{
@@ -81,12 +77,10 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public bool loop, mute, playOnAwake = true;
+		public bool loop;
 		float left;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; left = clip == null ? 0 : clip.length; }
-		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { if (!isPlaying) { isPlaying = true; left = c == null ? 0 : c.length; } }
 		public void Stop() { isPlaying = false; }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { }

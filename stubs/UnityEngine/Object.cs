@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Object, GameObject, Component, Behaviour and MonoBehaviour,
-// with lookups, active state, Instantiate as a deep copy, Destroy with its delay and DontDestroyOnLoad.
+// with lookups, active state, messages, Instantiate as a deep copy, Destroy with its delay and DontDestroyOnLoad.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -121,7 +121,6 @@ namespace UnityEngine
 		{
 			get { return active && registered && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
-		public bool CompareTag(string t) { return tag == t; }
 
 		// Puts the object and its children in the scene, waking their scripts.
 		internal void Register()
@@ -210,8 +209,7 @@ namespace UnityEngine
 				if (g.name == name && g.activeInHierarchy) return g;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag)
+		public static GameObject FindWithTag(string tag)
 		{
 			foreach (GameObject g in Engine.objects.ToArray())
 				if (g.tag == tag && g.activeInHierarchy) return g;
@@ -230,7 +228,7 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray())
 				if (c is MonoBehaviour m && !m.destroyed) got |= Engine.Call(m, method, value);
 			if (!got && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + method + " has no receiver!");
+				Engine.Errors.Add("SendMessage " + method + " has no receiver!");
 		}
 		public void BroadcastMessage(string method) { BroadcastMessage(method, null, SendMessageOptions.RequireReceiver); }
 		public void BroadcastMessage(string method, object value) { BroadcastMessage(method, value, SendMessageOptions.RequireReceiver); }
@@ -273,7 +271,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 		public void SendMessage(string method) { gameObject.SendMessage(method); }
 		public void SendMessage(string method, object value) { gameObject.SendMessage(method, value); }
 		public void SendMessage(string method, object value, SendMessageOptions o) { gameObject.SendMessage(method, value, o); }
@@ -310,21 +307,18 @@ namespace UnityEngine
 				}
 			}
 		}
-		public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, onNow;
 		internal List<Coroutine> routines = new List<Coroutine>();
-		internal List<Engine.Invocation> invokes = new List<Engine.Invocation>();
 
 		internal override void CopyReset(GameObject owner)
 		{
 			base.CopyReset(owner);
 			awoken = started = false;
 			routines = new List<Coroutine>();
-			invokes = new List<Engine.Invocation>();
 		}
 
 		public static void print(object message) { Debug.Log(message); }
@@ -334,7 +328,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string method, object value)
 		{
 			MethodInfo m = Engine.FindMethod(GetType(), method);
-			if (m == null) { Debug.LogError("Coroutine '" + method + "' couldn't be started!"); return null; }
+			if (m == null) { Engine.Errors.Add("Coroutine '" + method + "' couldn't be started!"); return null; }
 			var it = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
 			return Engine.Start(this, it, method);
 		}
@@ -342,14 +336,5 @@ namespace UnityEngine
 		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in routines.ToArray()) if (c.routine == routine) c.Stop(); }
 		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
 		public void StopAllCoroutines() { foreach (Coroutine c in routines.ToArray()) c.Stop(); }
-
-		public void Invoke(string method, float time) { invokes.Add(new Engine.Invocation { method = method, at = Time.time + time, repeat = -1 }); }
-		public void InvokeRepeating(string method, float time, float repeatRate)
-		{
-			invokes.Add(new Engine.Invocation { method = method, at = Time.time + time, repeat = repeatRate });
-		}
-		public void CancelInvoke() { invokes.Clear(); }
-		public void CancelInvoke(string method) { invokes.RemoveAll(i => i.method == method); }
-		public bool IsInvoking(string method) { return invokes.Exists(i => i.method == method); }
 	}
 }

@@ -1,18 +1,15 @@
 // Stand-in for the Unity engine: Rigidbody motion and forces, colliders as simple bounds from their
-// transform, OnCollisionEnter and OnTriggerEnter when two start to touch, and Physics.Raycast.
+// transform, OnCollisionEnter when two start to touch, and Physics.Raycast.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, Impulse }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
-		public float mass = 1;
-		public float drag;
 		public bool useGravity = true;
 		public bool isKinematic;
 		internal Vector3 force;
@@ -21,13 +18,8 @@ namespace UnityEngine
 		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
 		public void AddForce(Vector3 f, ForceMode mode)
 		{
-			switch (mode)
-			{
-				case ForceMode.Force: force += f / mass; break;
-				case ForceMode.Acceleration: force += f; break;
-				case ForceMode.Impulse: velocity += f / mass; break;
-				default: velocity += f; break;
-			}
+			// A body of mass 1: a force acts over the next step, an impulse at once.
+			if (mode == ForceMode.Force) force += f; else velocity += f;
 		}
 		internal override void CopyReset(GameObject owner) { base.CopyReset(owner); last = null; }
 	}
@@ -35,8 +27,7 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
-		public Rigidbody attachedRigidbody
+		internal Rigidbody attachedRigidbody
 		{
 			get
 			{
@@ -49,11 +40,10 @@ namespace UnityEngine
 			}
 		}
 		internal virtual Vector3 Size { get { return Vector3.one; } }
-		internal virtual Vector3 Center { get { return Vector3.zero; } }
 		// World bounds, ignoring rotation.
 		internal void Bounds(out Vector3 min, out Vector3 max)
 		{
-			Vector3 c = transform.TransformPoint(Center), s = Vector3.Scale(Size, transform.lossyScale);
+			Vector3 c = transform.position, s = Vector3.Scale(Size, transform.lossyScale);
 			Vector3 e = new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)) / 2;
 			min = c - e; max = c + e;
 		}
@@ -61,35 +51,20 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = Vector3.one;
 		internal override Vector3 Size { get { return size; } }
-		internal override Vector3 Center { get { return center; } }
 	}
 
 	public class SphereCollider : Collider
 	{
-		public Vector3 center;
 		public float radius = 0.5f;
 		internal override Vector3 Size { get { return Vector3.one * radius * 2; } }
-		internal override Vector3 Center { get { return center; } }
 	}
 
+	// Upright, 1 wide and 2 tall.
 	public class CapsuleCollider : Collider
 	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		public float height = 2;
-		public int direction = 1;
-		internal override Vector3 Size
-		{
-			get
-			{
-				float d = radius * 2, h = Math.Max(height, d);
-				return new Vector3(direction == 0 ? h : d, direction == 1 ? h : d, direction == 2 ? h : d);
-			}
-		}
-		internal override Vector3 Center { get { return center; } }
+		internal override Vector3 Size { get { return new Vector3(1, 2, 1); } }
 	}
 
 	public class MeshCollider : Collider { }
@@ -97,7 +72,6 @@ namespace UnityEngine
 	public struct ContactPoint
 	{
 		public Vector3 point;
-		public Vector3 normal;
 	}
 
 	public class Collision
@@ -105,8 +79,6 @@ namespace UnityEngine
 		public Collider collider { get; internal set; }
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-		public Vector3 relativeVelocity { get; internal set; }
 		public ContactPoint[] contacts { get; internal set; }
 	}
 
@@ -114,9 +86,7 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
 		public Vector3 point { get; internal set; }
-		public float distance { get; internal set; }
 	}
 
 	public static class Physics
@@ -147,7 +117,6 @@ namespace UnityEngine
 					if (!r.isKinematic)
 					{
 						r.velocity += (r.force + (r.useGravity ? gravity : Vector3.zero)) * dt;
-						r.velocity *= Math.Max(0, 1 - r.drag * dt);
 						r.transform.position += r.velocity * dt;
 					}
 					r.force = Vector3.zero;
@@ -175,40 +144,29 @@ namespace UnityEngine
 					var key = (a, b);
 					now.Add(key);
 					if (touching.Contains(key)) continue;
-					Touch(a, b, ra, b.attachedRigidbody);
+					Send(a, ra, Hit(b, a));
+					Send(b, b.attachedRigidbody, Hit(a, b));
 				}
 			}
 			touching.Clear();
 			touching.UnionWith(now);
 		}
 
-		static void Touch(Collider a, Collider b, Rigidbody ra, Rigidbody rb)
-		{
-			if (a.isTrigger || b.isTrigger)
-			{
-				Send(a, ra, "OnTriggerEnter", b);
-				Send(b, rb, "OnTriggerEnter", a);
-				return;
-			}
-			Vector3 va = ra.velocity, vb = rb == null ? Vector3.zero : rb.velocity;
-			Send(a, ra, "OnCollisionEnter", Hit(b, a, va - vb));
-			Send(b, rb, "OnCollisionEnter", Hit(a, b, vb - va));
-		}
-
-		static Collision Hit(Collider other, Collider self, Vector3 relative)
+		static Collision Hit(Collider other, Collider self)
 		{
 			other.Bounds(out Vector3 min, out Vector3 max);
 			Vector3 p = self.transform.position;
 			var point = new Vector3(Mathf.Clamp(p.x, min.x, max.x), Mathf.Clamp(p.y, min.y, max.y), Mathf.Clamp(p.z, min.z, max.z));
-			return new Collision { collider = other, relativeVelocity = relative, contacts = new[] { new ContactPoint { point = point } } };
+			return new Collision { collider = other, contacts = new[] { new ContactPoint { point = point } } };
 		}
 
-		static void Send(Collider c, Rigidbody r, string message, object arg)
+		// OnCollisionEnter on the collider's object, and on its body's object where that is another.
+		static void Send(Collider c, Rigidbody r, Collision hit)
 		{
 			if (c.destroyed) return;
-			c.gameObject.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+			c.gameObject.SendMessage("OnCollisionEnter", hit, SendMessageOptions.DontRequireReceiver);
 			if (r != null && r.gameObject != c.gameObject && !r.destroyed)
-				r.gameObject.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+				r.gameObject.SendMessage("OnCollisionEnter", hit, SendMessageOptions.DontRequireReceiver);
 		}
 
 		// Where the segment from p to q first enters the box, as a share of its length.
@@ -252,7 +210,7 @@ namespace UnityEngine
 				c.Bounds(out Vector3 min, out Vector3 max);
 				if (!Segment(origin, end, min, max, out float t) || t <= 0) continue;
 				float dist = t * reach;
-				if (dist < best) { best = dist; hit = new RaycastHit { collider = c, distance = dist, point = origin + direction.normalized * dist }; }
+				if (dist < best) { best = dist; hit = new RaycastHit { collider = c, point = origin + direction.normalized * dist }; }
 			}
 			return hit.collider != null;
 		}

@@ -51,8 +51,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { values[key] = value; }
 		// For the host: the stored value of any type, or null.
 		public static object GetValue(string key) { return values.TryGetValue(key, out object v) ? v : null; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
 	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta = new Vector2(100, 100);
-		public Vector2 anchoredPosition;
 		public Rect rect { get { return new Rect(-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y); } }
 	}
 }
@@ -23,7 +22,6 @@ namespace UnityEngine.UI
 	public class Text : Graphic
 	{
 		public string text = "";
-		public int fontSize = 14;
 	}
 
 	public class Image : Graphic

@@ -77,8 +77,6 @@ public static class Scenes
 		{ "ChooseGun.AllGun", typeof(swipe2) },
 	};
 
-	public static bool Has(string scene) { return scene == "Splash" || scene == "ChooseGun" || scene == "Loading" || Maps.Contains(scene); }
-
 	// The engine's scene loader: builds the scene's objects, wires their fields, then wakes them.
 	public static void Build(string scene) { Place(Table(scene)); }
 

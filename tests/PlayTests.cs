@@ -175,6 +175,23 @@ public class FireTests
 	}
 
 	[Fact]
+	public void UnlimitedModeEndsOnTheScoreScreenAndKeepsTheHighScore()
+	{
+		Map.Open("boat map night", 1, 10);
+		PlayerPrefs.SetInt("Mission", 6);
+		PlayerPrefs.SetInt("HighScore", 3);
+		Board_sc.totalkilled = 4;
+		Play.Find("MainPlayer").GetComponent<playerhealth>().ApplyDamage(100);
+		Play.Wait(3.5f);
+		Board_sc board = Play.Script<Board_sc>();
+		Assert.True(Play.Shown(board, "LVLFail_Unlimited"));
+		Assert.False(Play.Shown(board, "levelfailed"));
+		Assert.Equal("4", board.YourScore.text);
+		Assert.Equal(4, PlayerPrefs.GetInt("HighScore"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Mission_6_CHK"));
+	}
+
+	[Fact]
 	public void RetryAfterALossOffersTheUpgrade()
 	{
 		Map.Open("boat map night", 1, 1);

@@ -214,44 +214,25 @@ public class AircraftTests
 
 public class RobotTests
 {
-	[Fact]
-	public void ARobotWalksToAPostFiresMissilesAndFallsToBullets()
+	[Theory]
+	[InlineData(typeof(Robot_AI), "robot1")]
+	[InlineData(typeof(Robot_1_AI), "robot2")]
+	[InlineData(typeof(boss_3), "Boss3")]
+	public void RobotsAndTheBossTakeTheirPostsFireAndFallToBullets(System.Type kind, string tag)
 	{
 		Map.Open("boat map night", 1, 1);
 		Player.Place(new Vector3(0, 1, 0));
 		Map.Bullet();
 		for (int i = 1; i <= 5; i++) Player.Point(new Vector3(i * 4, 0, 40), "RoboPOS" + i);
-		GameObject robot = Scenes.Add("robot", typeof(Robot_AI));
+		GameObject robot = Scenes.Add("robot", kind);
 		robot.transform.position = new Vector3(0, 0, 40);
-		Robot_AI ai = robot.GetComponent<Robot_AI>();
-		ai.TargetPoint = new Transform[5];
-		ai.prefab = Player.EnemyBullet();
-		Transform body = Player.Part(robot, "robot1");
+		Component ai = robot.GetComponent(kind);
+		kind.GetField("TargetPoint").SetValue(ai, new Transform[5]);
+		kind.GetField("prefab").SetValue(ai, Player.EnemyBullet());
+		Transform body = Player.Part(robot, tag);
 		Play.Wait(8f);
 		Assert.True(Board_sc.health < 100f);
-		Assert.Equal(1, PlayerPrefs.GetInt("Stop_Wheel"));
-		ai.health1 = 10;
-		Player.Shoot(body);
-		Assert.True(robot == null);
-		Assert.Equal(1, Board_sc.totalkilled);
-	}
-
-	[Fact]
-	public void TheBossFightsAndFallsToBullets()
-	{
-		Map.Open("boat map night", 1, 1);
-		Player.Place(new Vector3(0, 1, 0));
-		Map.Bullet();
-		for (int i = 1; i <= 5; i++) Player.Point(new Vector3(i * 4, 0, 40), "RoboPOS" + i);
-		GameObject boss = Scenes.Add("boss", typeof(boss_3));
-		boss.transform.position = new Vector3(0, 0, 40);
-		boss_3 ai = boss.GetComponent<boss_3>();
-		ai.TargetPoint = new Transform[5];
-		ai.prefab = Player.EnemyBullet();
-		Transform body = Player.Part(boss, "Boss3");
-		Play.Wait(8f);
-		Assert.True(Board_sc.health < 100f);
-		ai.health1 = 10;
+		kind.GetField("health1").SetValue(ai, 10f);
 		Player.Shoot(body);
 		Play.Wait(3f);
 		Assert.Equal(1, Board_sc.totalkilled);

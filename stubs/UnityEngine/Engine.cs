@@ -35,7 +35,7 @@ namespace UnityEngine
 			objects.Clear(); destroyQueue.Clear(); loads.Clear(); Errors.Clear();
 			pendingScene = null; SceneName = "";
 			Time.Reset(); Input.Reset(); PlayerPrefs.DeleteAll(); Resources.cache.Clear();
-			Physics.Reset(); Application.lastURL = null;
+			Physics.Reset(); Application.LastOpenedURL = null;
 		}
 
 		// Builds a scene now through the host's loader, as at the start of the game.
@@ -172,11 +172,11 @@ namespace UnityEngine
 			return methods[(t, name)] = m;
 		}
 
-		// Calls a script's message by name, as the engine does; false when it has no such method.
-		internal static bool Call(MonoBehaviour m, string name, object arg)
+		// Calls a script's message by name, as the engine does, when it has one.
+		internal static void Call(MonoBehaviour m, string name, object arg)
 		{
 			MethodInfo mi = FindMethod(m.GetType(), name);
-			if (mi == null) return false;
+			if (mi == null) return;
 			try
 			{
 				object r = mi.Invoke(m, mi.GetParameters().Length == 0 ? null : new[] { arg });
@@ -184,7 +184,6 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e) { Fail(m, name, e.InnerException); }
 			catch (ArgumentException e) { Fail(m, name, e); }
-			return true;
 		}
 
 		internal static void Fail(MonoBehaviour m, string where, Exception e)
@@ -285,10 +284,7 @@ namespace UnityEngine
 	{
 		// Silent, so the host's console shows the game; scripts' errors are in Engine.Errors.
 		public static void Log(object message) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 	}
 
 	public static class Gizmos
@@ -304,8 +300,7 @@ namespace UnityEngine
 		float loaded;
 		public bool allowSceneActivation = true;
 		public bool isDone { get; private set; }
-		// Loading reaches 0.9 and holds there until the scene may be activated, as in Unity.
-		public float progress { get { return isDone ? 1 : Math.Min(loaded, 0.9f); } }
+		// Loading takes nine frames, then holds until the scene may be activated, as in Unity.
 		internal void Tick()
 		{
 			loaded += 0.1f;
@@ -320,10 +315,9 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		internal static string lastURL;
 		// The address that the game last opened, as a phone's browser or store would.
-		public static string LastOpenedURL { get { return lastURL; } }
-		public static void OpenURL(string url) { lastURL = url; }
+		public static string LastOpenedURL { get; internal set; }
+		public static void OpenURL(string url) { LastOpenedURL = url; }
 		public static void LoadLevel(string name) { Engine.pendingScene = name; }
 		public static AsyncOperation LoadLevelAsync(string name)
 		{

@@ -30,7 +30,6 @@ namespace UnityEngine
 
 	public class AnimationState
 	{
-		public string name;
 		public float speed = 1;
 		// A blank clip: one second long.
 		public float length = 1;
@@ -45,7 +44,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState { name = name };
+				if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState();
 				return s;
 			}
 		}
@@ -68,7 +67,7 @@ namespace UnityEngine
 		{
 			base.CopyReset(owner);
 			var copy = new Dictionary<string, AnimationState>();
-			foreach (var kv in states) copy[kv.Key] = new AnimationState { name = kv.Key, speed = kv.Value.speed, length = kv.Value.length };
+			foreach (var kv in states) copy[kv.Key] = new AnimationState { speed = kv.Value.speed, length = kv.Value.length };
 			states = copy;
 		}
 	}

@@ -44,13 +44,8 @@ namespace UnityEngine
 			if (g != null) g.transform.root.gameObject.keep = true;
 		}
 
-		public static Object Instantiate(Object original) { return Instantiate(original, null, false, Vector3.zero, Quaternion.identity); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, null, true, position, rotation); }
-		public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false, Vector3.zero, Quaternion.identity); }
-		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-
-		static Object Instantiate(Object original, Transform parent, bool placed, Vector3 position, Quaternion rotation)
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			if (Dead(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
@@ -58,8 +53,8 @@ namespace UnityEngine
 			GameObject copy = source.CopyTree(map);
 			copy.name = source.name + "(Clone)";
 			foreach (var pair in map) pair.Value.Remap(map);
-			if (parent != null) copy.transform.SetParent(parent, false);
-			if (placed) { copy.transform.position = position; copy.transform.rotation = rotation; }
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			copy.Register();
 			return map[original];
 		}
@@ -90,7 +85,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public class SerializeField : Attribute { }
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public class GameObject : Object
 	{
@@ -195,11 +190,10 @@ namespace UnityEngine
 				if (g.activeInHierarchy) { T c = g.GetComponent<T>(); if (c != null) return c; }
 			return default(T);
 		}
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		public T[] GetComponentsInChildren<T>()
 		{
 			var l = new List<T>();
-			foreach (GameObject g in Tree()) if (includeInactive || g.activeInHierarchy) l.AddRange(g.GetComponents<T>());
+			foreach (GameObject g in Tree()) if (g.activeInHierarchy) l.AddRange(g.GetComponents<T>());
 			return l.ToArray();
 		}
 
@@ -220,19 +214,12 @@ namespace UnityEngine
 			return Engine.objects.FindAll(g => g.tag == tag && g.activeInHierarchy).ToArray();
 		}
 
-		public void SendMessage(string method) { SendMessage(method, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, object value, SendMessageOptions options)
 		{
-			bool got = false;
 			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour m && !m.destroyed) got |= Engine.Call(m, method, value);
-			if (!got && options == SendMessageOptions.RequireReceiver)
-				Engine.Errors.Add("SendMessage " + method + " has no receiver!");
+				if (c is MonoBehaviour m && !m.destroyed) Engine.Call(m, method, value);
 		}
-		public void BroadcastMessage(string method) { BroadcastMessage(method, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string method, object value) { BroadcastMessage(method, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string method, object value, SendMessageOptions options)
+		public void BroadcastMessage(string method, object value)
 		{
 			foreach (GameObject g in Tree())
 				if (g.activeInHierarchy) g.SendMessage(method, value, SendMessageOptions.DontRequireReceiver);
@@ -266,16 +253,8 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type t) { return gameObject.GetComponent(t); }
-		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string method) { gameObject.SendMessage(method); }
-		public void SendMessage(string method, object value) { gameObject.SendMessage(method, value); }
-		public void SendMessage(string method, object value, SendMessageOptions o) { gameObject.SendMessage(method, value, o); }
-		public void BroadcastMessage(string method) { gameObject.BroadcastMessage(method); }
-		public void BroadcastMessage(string method, object value) { gameObject.BroadcastMessage(method, value); }
 
 		// A copy made by Instantiate: its own engine state, on its new object.
 		internal virtual void CopyReset(GameObject owner) { gameObject = owner; }

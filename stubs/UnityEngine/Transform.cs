@@ -20,7 +20,6 @@ namespace UnityEngine
 		}
 
 		public Transform parent { get { return parentT; } set { SetParent(value, true); } }
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position; Quaternion rot = rotation;
@@ -84,7 +83,6 @@ namespace UnityEngine
 			if (space == Space.Self) localRotation = localRotation * q;
 			else rotation = q * rotation;
 		}
-		public void Rotate(Vector3 axis, float angle) { localRotation = localRotation * Quaternion.AngleAxis(angle, axis); }
 
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 		public void LookAt(Vector3 point) { LookAt(point, Vector3.up); }

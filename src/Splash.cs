@@ -28,6 +28,15 @@ public class Splash : MonoBehaviour {
 	void StartingValues () {
 		// Energy starts full, as Refill_Energy_Alert fills it.
 		PlayerPrefs.SetInt ("ZF3D_HEALTH", 10);
+		// Touch aiming turns at rotateobject's own speed until the slider is moved.
+		PlayerPrefs.SetFloat ("SENSITIVITY", 5f);
+
+		// Each mission's progress starts at its first level: mission m's levels are (m-1)*10+1
+		// to m*10, and missions 6 to 8 count steps from 1.
+		PlayerPrefs.SetInt ("CHK_CompleteLevel", 1);
+		for (int m = 2; m <= 8; m++) {
+			PlayerPrefs.SetInt ("Mission_" + m + "_CHK", m <= 5 ? (m - 1) * 10 + 1 : 1);
+		}
 
 		for (int i = 1; i <= ChooseGun.Weapon_Prize_Coin.Length; i++) {
 			// The guns that cost nothing are owned and equipped: a sniper (11 to 15) in the second

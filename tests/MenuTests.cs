@@ -20,6 +20,15 @@ public class MenuTests
 		Assert.Equal(2.5f, PlayerPrefs.GetFloat("GUN_1_DAMAGE"));
 		Assert.Equal(18.5f, PlayerPrefs.GetFloat("GUN_1_DAMAGE_MAX"));
 		Assert.True(PlayerPrefs.GetFloat("GUN_3_RELOAD_MAX") > 0);
+		Assert.Equal(5f, PlayerPrefs.GetFloat("SENSITIVITY"));
+
+		// The first mission reaches its map at level 1, with its goals and its first wave.
+		Play.Click("MissionAndLevel_Select.Mission_1");
+		Play.Click("ChooseGun.StartBT");
+		Play.Wait(10);
+		Assert.Equal(1, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.Equal("Level Time : 03:00", Play.Script<Levels_Text>().Level_Text[1].text);
+		Assert.True(Play.Script<spawn_enemy>().subpoint_1[0].activeSelf);
 		Assert.Empty(Engine.Errors);
 	}
 

@@ -188,7 +188,7 @@ public class FireTests
 		Assert.False(Play.Shown(board, "levelfailed"));
 		Assert.Equal("4", board.YourScore.text);
 		Assert.Equal(4, PlayerPrefs.GetInt("HighScore"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Mission_6_CHK"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Mission_6_CHK"));
 	}
 
 	[Fact]

@@ -70,7 +70,7 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 				Task3.SetActive(true);
 
 				// Step 2 advances only when the kill count equals exactly 1. This script itself
-				// advances DemoTask only here and at step 9.
+				// advances DemoTask here, at step 9 and by Next_Click from steps 3 to 7.
 				if(Board_sc.totalkilled == 1){
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
@@ -218,6 +218,16 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 
 
 
+		}
+	}
+
+	/// <summary>
+	/// The panels of steps 3 to 7 (Task4, Task5, Task6, Task9, Task7) go on to the next step.
+	/// </summary>
+	public void Next_Click(){
+		int task = PlayerPrefs.GetInt("DemoTask");
+		if(task >= 3 && task <= 7){
+			PlayerPrefs.SetInt("DemoTask", task + 1);
 		}
 	}
 

@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the first-time upgrade-screen tutorial from two PlayerPrefs keys: "FirstTimeUPgradeDemo"
-/// (0 means not yet done) and "UPG_DemoTask" (current step 0 to 10). Other scripts advance the
-/// step; this class only reacts to it every frame.
+/// (0 means not yet done) and "UPG_DemoTask" (current step 0 to 10). Task1's button moves step 0
+/// to 1, other scripts advance the later steps; Update reacts to the step every frame.
 /// </summary>
 public class Upgrade_Demo : MonoBehaviour
 {
@@ -33,6 +33,14 @@ public class Upgrade_Demo : MonoBehaviour
             // interrupted run restarts from step 0 instead of resuming.
             PlayerPrefs.SetInt("UPG_DemoTask", 0);
 		}	
+	}
+
+	public void Task1_Click ()
+	{
+		if (PlayerPrefs.GetInt("UPG_DemoTask") == 0)
+		{
+			PlayerPrefs.SetInt("UPG_DemoTask", 1);
+		}
 	}
 
     void Update()

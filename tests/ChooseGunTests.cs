@@ -226,14 +226,25 @@ public class ChooseGunTests
 		Upgrade_Demo demo = Play.Script<Upgrade_Demo>();
 		Assert.True(demo.Task1.activeSelf);
 		Assert.Equal(7, ChooseGun.GUN_IDNEX);
-		// Nothing in the scripts takes step 0 to 1; the scene's own button would.
-		PlayerPrefs.SetInt("UPG_DemoTask", 1);
+		Play.Click("Upgrade_Demo.Task1_Click");
 		Play.Wait(0.1f);
 		Assert.True(demo.Task2.activeSelf);
 		Play.Click("ChooseGun.SplashUpgradeBT");
 		Play.Wait(0.1f);
 		Assert.Equal(2, PlayerPrefs.GetInt("UPG_DemoTask"));
 		Assert.True(demo.Task3.activeSelf);
+		PlayerPrefs.SetInt("ELITE_MONEY", 100000);
+		foreach (string part in new[] { "U_MuzzleBT", "U_ClipBT", "U_BulletBT" })
+		{
+			Play.Click("ChooseGun." + part);
+			Play.Wait(0.1f);
+			Play.Click("ChooseGun.UpgradeGunClickByCoinDelay");
+		}
+		Assert.Equal(8, PlayerPrefs.GetInt("UPG_DemoTask"));
+		Play.Click("ChooseGun.UWBBT");
+		Play.Click("ChooseGun.StartBT");
+		Assert.Equal(1, PlayerPrefs.GetInt("FirstTimeUPgradeDemo"));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]

@@ -312,8 +312,12 @@ public class FinishAndItemTests
 		Play.Wait(1.5f);
 		Assert.Equal(3, PlayerPrefs.GetInt("DemoTask"));
 		Assert.True(demo.Task4.activeSelf);
-		// Steps 3 to 8 wait on actions that no script here carries.
-		PlayerPrefs.SetInt("DemoTask", 8);
+		for (int step = 4; step <= 8; step++)
+		{
+			Play.Click("FirstTimeDemo_PlayArea.Next_Click");
+			Assert.Equal(step, PlayerPrefs.GetInt("DemoTask"));
+		}
+		Assert.True(demo.Task8.activeSelf);
 		PlayerPrefs.SetInt("equippeditem", 2);
 		PlayerPrefs.SetInt("firstaidkit", 1);
 		Play.Wait(0.1f);

@@ -67,6 +67,14 @@ public static class Scenes
 	static readonly Dictionary<string, string> Links = new Dictionary<string, string> {
 		{ "RUN_bullet_New.first_cameraa", "Main Camera" }, { "RUN_bullet_New.first_camera", "Main Camera" },
 		{ "Zoom_sc.first_camera", "Main Camera" }, { "rotateobject.maincamera", "Main Camera" }, { "Zoom_sc.sld", "SliderZoom" },
+		{ "Board_sc.playarea_canvas", "PlayArea" },
+		// One canvas that two scripts hold: the field of the script named first.
+		{ "GunSale_Alert.GunSale_Can", "ChooseGun.Gun_SaleCanvas" }, { "WatchRewrdVideo_Alert.WatchRewardCan", "ChooseGun.RewardVideo_Can" },
+	};
+
+	// Objects that the scene holds under another: the gun fires from the camera that aims it.
+	static readonly Dictionary<string, string> Under = new Dictionary<string, string> {
+		{ "RUN_bullet_New", "Main Camera" },
 	};
 
 	// Fields whose objects the scene holds turned off until the game turns them on.
@@ -96,6 +104,8 @@ public static class Scenes
 			byName[item.name] = g;
 		}
 		foreach (GameObject g in made)
+			if (Under.TryGetValue(g.name, out string parent) && byName.ContainsKey(parent)) g.transform.SetParent(byName[parent].transform, false);
+		foreach (GameObject g in made)
 			foreach (MonoBehaviour m in g.GetComponents<MonoBehaviour>()) Wire(m, byName);
 		foreach (GameObject g in made) g.SetActive(true);
 		return made;
@@ -120,10 +130,18 @@ public static class Scenes
 			else if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && (f.GetValue(m) as UnityEngine.Object) == null)
 			{
 				GameObject linked = null;
-				if (Links.TryGetValue(key, out string to) || byName.ContainsKey(to = f.Name)) linked = byName.GetValueOrDefault(to);
+				if (Links.TryGetValue(key, out string to) || byName.ContainsKey(to = f.Name)) linked = byName.GetValueOrDefault(to) ?? FieldOf(to, byName);
 				f.SetValue(m, Placeholder(f.FieldType, f.Name, key, linked, m));
 			}
 		}
+	}
+
+	// The object that another script's field holds, named "Script.field", once that script is wired.
+	static GameObject FieldOf(string to, Dictionary<string, GameObject> byName)
+	{
+		string[] p = to.Split('.');
+		MonoBehaviour owner = byName.Values.SelectMany(g => g.GetComponents<MonoBehaviour>()).FirstOrDefault(m => m.GetType().Name == p[0]);
+		return (owner?.GetType().GetField(p[1])?.GetValue(owner) as Component)?.gameObject;
 	}
 
 	// A placeholder is a child of the object whose field it fills, and goes or stays with it.

@@ -248,6 +248,15 @@ public class ChooseGunTests
 	}
 
 	[Fact]
+	public void TheSaleAfterALevelClosesOnNo()
+	{
+		ChooseGun gun = Open(0, () => { PlayerPrefs.SetInt("Open_SaleAlert", 1); PlayerPrefs.SetInt("Mission", 2); });
+		Assert.True(gun.Gun_SaleCanvas.enabled);
+		Play.Click("GunSale_Alert.NO_Click");
+		Assert.False(gun.Gun_SaleCanvas.enabled);
+	}
+
+	[Fact]
 	public void MissionGoalAndCardRewardAreShown()
 	{
 		Open(0, () => { PlayerPrefs.SetInt("Mission", 2); PlayerPrefs.SetInt("Mission_2_CHK", 12); });

@@ -127,6 +127,20 @@ public class FireTests
 	}
 
 	[Fact]
+	public void AShotGoesWhereTheCameraAims()
+	{
+		Map.Open("boat map night", 1, 1);
+		Enemy_Health enemy = Map.Enemy(new Vector3(10, 0, 0));
+		Map.Bullet();
+		Input.SetKey("right", true);
+		Play.Wait(1.8f);
+		Input.SetKey("right", false);
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.5f);
+		Assert.Equal(581f, enemy.health1);
+	}
+
+	[Fact]
 	public void AShotgunShotKicksTheCamera()
 	{
 		Map.Open("boat map night", 1, 1);
@@ -153,9 +167,7 @@ public class FireTests
 		enemy.health1 = 10;
 		// The scope looks away, so the last kill is a plain shot, not the slow-motion one.
 		Play.Find("Main Camera").transform.Rotate(0, 90, 0);
-		Play.Click("RUN_bullet_New.Onpointerdown");
-		Play.Wait(0.5f);
-		Play.Click("RUN_bullet_New.Onpointerup");
+		Player.Shoot(enemy.transform.GetChild(0));
 		Assert.Equal(-9f, enemy.health1);
 		Assert.False(enemy.gameObject.activeSelf);
 		Play.Wait(1f);
@@ -198,6 +210,7 @@ public class FireTests
 		Play.Find("MainPlayer").GetComponent<playerhealth>().ApplyDamage(100);
 		Play.Wait(3.5f);
 		Assert.True(Play.Shown(Play.Script<Board_sc>(), "levelfailed"));
+		Assert.False(Play.Find("PlayArea").GetComponent<Canvas>().enabled);
 		Assert.Equal(0f, Time.timeScale);
 		Play.Click("PlayArea.Retry_Click");
 		Play.Wait(0.1f);

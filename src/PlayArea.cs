@@ -3,8 +3,8 @@ using System.Collections;
 
 /// <summary>
 /// The map's camera controller, on "Main Camera". It arms firing when the level starts, re-arms
-/// it on the press that follows a reload, kicks the camera on each rifle or shotgun shot, throws
-/// the grenade item, and leaves the level's end screens for ChooseGun.
+/// it on the press that follows a reload, kicks the camera on each rifle or shotgun shot, changes
+/// the gun in hand, throws the grenade item, and leaves the level's end screens for ChooseGun.
 /// </summary>
 public class PlayArea : MonoBehaviour {
 
@@ -19,6 +19,31 @@ public class PlayArea : MonoBehaviour {
 
 	public void Cam_Call () {
 		transform.Rotate (-KickAngle, 0f, 0f);
+		StartCoroutine ("Kick_Back");
+	}
+
+	// The kick is brief: the camera comes back to where it was aimed.
+	IEnumerator Kick_Back () {
+		yield return new WaitForSeconds (0.1f);
+		transform.Rotate (KickAngle, 0f, 0f);
+	}
+
+	/// <summary>
+	/// Changes the gun in hand (PRIMARY_GUN, which the map's scripts fire, scope and finish with)
+	/// between the two equipped guns. CHANGE is 1 while the second one is in hand.
+	/// </summary>
+	public void GunChange_Click () {
+		int gun = PlayerPrefs.GetInt ("PRIMARY_GUN");
+		PlayerPrefs.SetInt ("PRIMARY_GUN", PlayerPrefs.GetInt ("SECONDARY_GUN"));
+		PlayerPrefs.SetInt ("SECONDARY_GUN", gun);
+		PlayerPrefs.SetInt ("CHANGE", 1 - PlayerPrefs.GetInt ("CHANGE"));
+	}
+
+	// Leaving the map puts the first gun back in hand, as ChooseGun seeds them.
+	void OnDestroy () {
+		if (PlayerPrefs.GetInt ("CHANGE") == 1) {
+			GunChange_Click ();
+		}
 	}
 
 	public void fire_click () {

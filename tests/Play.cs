@@ -122,6 +122,9 @@ static class Player
 		var part = new GameObject(tag) { tag = tag };
 		part.transform.SetParent(actor.transform, false);
 		part.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
+		// Its muzzles stand clear of the body, so that its shots don't stop in it.
+		foreach (Transform t in actor.transform)
+			if (t.name.StartsWith("Terrorist_Bullet_Pos")) t.localPosition = new Vector3(0, 3, 0);
 		return part.transform;
 	}
 

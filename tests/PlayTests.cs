@@ -148,10 +148,42 @@ public class FireTests
 		Map.Bullet();
 		Transform cam = Play.Find("Main Camera").transform;
 		Play.Click("RUN_bullet_New.Onpointerdown");
-		Play.Wait(0.1f);
+		Play.Wait(0.05f);
 		Play.Click("RUN_bullet_New.Onpointerup");
 		Assert.Equal("0/1", Ammo());
 		Assert.InRange(cam.eulerAngles.x, 359f, 359.9f);
+		// The kick passes: the aim is back where it was.
+		Play.Wait(0.2f);
+		Assert.InRange(cam.eulerAngles.x, -0.01f, 0.01f);
+	}
+
+	[Fact]
+	public void ABulletIsTurnedOffOnItsHitAndFiredAgain()
+	{
+		Map.Open("boat map night", 1, 1);
+		Enemy_Health enemy = Map.Enemy(new Vector3(0, 0, 10));
+		Transform bullet = Map.Bullet();
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(0.5f);
+		Assert.Equal(581f, enemy.health1);
+		Assert.Equal(0, Bullets(bullet));
+		Play.Wait(5f);
+		Assert.Equal(562f, enemy.health1);
+		Assert.Single(Engine.Objects(), g => g.name == "bullet(Clone)");
+	}
+
+	[Fact]
+	public void TheSecondEquippedGunTakesTheSniperInHandUntilTheMapIsLeft()
+	{
+		Map.Open("boat map night", 1, 1);
+		PlayerPrefs.SetInt("SECONDARY_GUN", 11);
+		Play.Click("PlayArea.GunChange_Click");
+		Play.Wait(0.1f);
+		Assert.True(Play.Script<Zoom_sc>().Zoombt.activeSelf);
+		Assert.Equal(11, PlayerPrefs.GetInt("PRIMARY_GUN"));
+		Engine.LoadScene("ChooseGun");
+		Assert.Equal(1, PlayerPrefs.GetInt("PRIMARY_GUN"));
+		Assert.Equal(11, PlayerPrefs.GetInt("SECONDARY_GUN"));
 	}
 
 	[Fact]

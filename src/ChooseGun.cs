@@ -3216,6 +3216,7 @@ public class ChooseGun : MonoBehaviour
             UpgradeClickSOund();
             MoneyPartical();
             PlayerPrefs.SetInt("cannedtuna", PlayerPrefs.GetInt("cannedtuna") + 1);
+            PlayerPrefs.SetInt("ZF3D_HEALTH", Mathf.Min(PlayerPrefs.GetInt("ZF3D_HEALTH") + 3, 10));
             PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY") - 300);
         }
         else if (ITEM_IDNEX == 6 && PlayerPrefs.GetInt("ELITE_MONEY") >= 1000)
@@ -3223,6 +3224,7 @@ public class ChooseGun : MonoBehaviour
             UpgradeClickSOund();
             MoneyPartical();
             PlayerPrefs.SetInt("cannedchicken", PlayerPrefs.GetInt("cannedchicken") + 1);
+            PlayerPrefs.SetInt("ZF3D_HEALTH", 10);
             PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY") - 1000);
         }
         else
@@ -3267,6 +3269,7 @@ public class ChooseGun : MonoBehaviour
             UpgradeClickSOund();
             GoldPartical();
             PlayerPrefs.SetInt("cannedtuna", PlayerPrefs.GetInt("cannedtuna") + 1);
+            PlayerPrefs.SetInt("ZF3D_HEALTH", Mathf.Min(PlayerPrefs.GetInt("ZF3D_HEALTH") + 3, 10));
             PlayerPrefs.SetInt("ELITE_GOLD", PlayerPrefs.GetInt("ELITE_GOLD") - 3);
         }
         else if (ITEM_IDNEX == 6 && PlayerPrefs.GetInt("ELITE_GOLD") >= 10)
@@ -3274,6 +3277,7 @@ public class ChooseGun : MonoBehaviour
             UpgradeClickSOund();
             GoldPartical();
             PlayerPrefs.SetInt("cannedchicken", PlayerPrefs.GetInt("cannedchicken") + 1);
+            PlayerPrefs.SetInt("ZF3D_HEALTH", 10);
             PlayerPrefs.SetInt("ELITE_GOLD", PlayerPrefs.GetInt("ELITE_GOLD") - 10);
         }
         else

@@ -90,6 +90,21 @@ public class Splash : MonoBehaviour {
 		ALGold.enabled = true;
 	}
 
+	public void AL_Purchased_OK () {
+		BTNSound ();
+		Already_Purchased.enabled = false;
+	}
+
+	public void AfterSomeTime_and_NOInternet_OK_BTN () {
+		BTNSound ();
+		No_Intrnet.enabled = false;
+	}
+
+	public void ALCBT () {
+		BTNSound ();
+		ALGold.enabled = false;
+	}
+
 	public void BTNSound () {
 		GameObject S1 = GameObject.Find ("SOUND");
 		if (S1) {

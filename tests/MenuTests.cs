@@ -127,18 +127,29 @@ public class MenuTests
 		Play.Click("Refill_Energy_Alert.EnergyPlusClick");
 		Assert.Equal(4, PlayerPrefs.GetInt("ZF3D_HEALTH"));
 		Assert.True(Play.Shown(Play.Script<Splash>(), "ALGold"));
+		Play.Click("Splash.ALCBT");
+		Assert.False(Play.Shown(Play.Script<Splash>(), "ALGold"));
 	}
 
 	[Fact]
 	public void EnergyByFoodOpensTheFoodItem()
 	{
 		Play.Open("Splash");
+		PlayerPrefs.SetInt("ZF3D_HEALTH", 2);
 		Play.Click("Refill_Energy_Alert.EatSomeFood_Click");
 		Play.Wait(0.1f);
 		Assert.Equal("ChooseGun", Engine.SceneName);
-		// The canned tuna.
+		// The canned tuna gives 3 energy, the canned chicken fills it.
 		Assert.Equal(5, ChooseGun.ITEM_IDNEX);
 		Assert.Equal(0, PlayerPrefs.GetInt("EatSome_Food"));
+		PlayerPrefs.SetInt("ELITE_MONEY", 500);
+		Play.Click("ChooseGun.ItemsBuyByMoney");
+		Assert.Equal(5, PlayerPrefs.GetInt("ZF3D_HEALTH"));
+		Assert.Equal(200, PlayerPrefs.GetInt("ELITE_MONEY"));
+		PlayerPrefs.SetInt("ELITE_GOLD", 10);
+		Play.Click("ChooseGun.Item_7");
+		Play.Click("ChooseGun.ItemsBuyByGold");
+		Assert.Equal(10, PlayerPrefs.GetInt("ZF3D_HEALTH"));
 	}
 
 	[Fact]
@@ -148,6 +159,8 @@ public class MenuTests
 		Play.Click("Refill_Energy_Alert.FreeEnergy_Click");
 		Play.Wait(0.1f);
 		Assert.True(Play.Shown(Play.Script<Splash>(), "No_Intrnet"));
+		Play.Click("Splash.AfterSomeTime_and_NOInternet_OK_BTN");
+		Assert.False(Play.Shown(Play.Script<Splash>(), "No_Intrnet"));
 		Assert.False(Play.Script<Refill_Energy_Alert>().FreeBTN.interactable);
 		Play.Wait(10f);
 		Assert.True(Play.Script<Refill_Energy_Alert>().FreeBTN.interactable);
@@ -175,6 +188,8 @@ public class MenuTests
 		Play.Click("CallInAppClick.pkg_bt1_1Doller");
 		Assert.True(Play.Shown(Play.Script<Splash>(), "Already_Purchased"));
 		Assert.Null(InAppRequest.LastRequest);
+		Play.Click("Splash.AL_Purchased_OK");
+		Assert.False(Play.Shown(Play.Script<Splash>(), "Already_Purchased"));
 	}
 
 	[Fact]

@@ -38,12 +38,13 @@ public class ActorTests
 	{
 		Map.Open("boat map night", 1, 1);
 		Player.Place(new Vector3(0, 1, 0));
+		// The map's cover spots; soldier 1 takes the first.
+		for (int i = 1; i <= 21; i++) Player.Point(new Vector3(5 * i, 0, 30), (i <= 12 ? "ground_" : "terrace_") + i);
 		GameObject soldier = Scenes.Add("soldier", typeof(Enemy_AI));
 		soldier.transform.position = new Vector3(0, 0, 30);
 		Enemy_AI ai = soldier.GetComponent<Enemy_AI>();
 		ai.who_am_i = 1;
 		ai.provide_time = 100;
-		ai.TargetPoint[0] = Player.Point(new Vector3(5, 0, 30));
 		ai.prefab = Player.EnemyBullet();
 		Play.Wait(1f);
 		Assert.True(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)) < 3f);
@@ -51,6 +52,7 @@ public class ActorTests
 		Play.Wait(3f);
 		Assert.InRange(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)), 0f, 0.5f);
 		Assert.True(Board_sc.health < 100f);
+		Assert.Empty(Engine.Errors);
 	}
 }
 
@@ -232,6 +234,7 @@ public class RobotTests
 		Transform body = Player.Part(robot, tag);
 		Play.Wait(8f);
 		Assert.True(Board_sc.health < 100f);
+		Assert.Empty(Engine.Errors);
 		kind.GetField("health1").SetValue(ai, 10f);
 		Player.Shoot(body);
 		Play.Wait(3f);

@@ -84,7 +84,8 @@ namespace UnityEngine
 			else rotation = q * rotation;
 		}
 
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
+		// A missing target leaves the rotation as it is, as the engine does.
+		public void LookAt(Transform target) { if (target != null) LookAt(target.position, Vector3.up); }
 		public void LookAt(Vector3 point) { LookAt(point, Vector3.up); }
 		public void LookAt(Vector3 point, Vector3 up)
 		{

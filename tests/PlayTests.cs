@@ -138,6 +138,16 @@ public class FireTests
 		Play.Click("RUN_bullet_New.Onpointerdown");
 		Play.Wait(0.5f);
 		Assert.Equal(581f, enemy.health1);
+		// The pool fires the same bullet again, now from the muzzle towards the enemy ahead.
+		Enemy_Health ahead = Map.Enemy(new Vector3(0, 0, 10));
+		Play.Click("RUN_bullet_New.Onpointerup");
+		Input.SetKey("left", true);
+		Play.Wait(1.8f);
+		Input.SetKey("left", false);
+		Play.Click("RUN_bullet_New.Onpointerdown");
+		Play.Wait(3f);
+		Assert.Equal(581f, ahead.health1);
+		Assert.Equal(581f, enemy.health1);
 	}
 
 	[Fact]

@@ -123,7 +123,9 @@ namespace UnityEngine
 			foreach (GameObject o in g.Tree())
 				if (o.activeInHierarchy)
 					foreach (Component c in o.components.ToArray())
-						if (c is MonoBehaviour m && m.awoken)
+						// A body that comes back on starts its sweep from where it is put then.
+						if (c is Rigidbody r) r.last = null;
+						else if (c is MonoBehaviour m && m.awoken)
 						{
 							m.StopAllCoroutines();
 							if (m.enabled) Call(m, "OnDisable", null);

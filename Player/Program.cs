@@ -50,9 +50,11 @@ public static class Program
 
 	static float Seconds(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-	// A button press: the public method of the first active script of that name, then one frame.
+	// A button press, once the scene's due Starts have run: the public method of the first active
+	// script of that name, then one frame.
 	public static void Click(string target)
 	{
+		Engine.StartDue();
 		string[] p = target.Split('.');
 		MonoBehaviour m = Engine.Objects().SelectMany(g => g.GetComponents<MonoBehaviour>())
 			.FirstOrDefault(c => c.GetType().Name == p[0] && c.gameObject.activeInHierarchy);

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Scenes
@@ -77,8 +78,13 @@ public static class Scenes
 		{ "RUN_bullet_New", "Main Camera" },
 	};
 
-	// Fields whose objects the scene holds turned off until the game turns them on.
-	static bool Hidden(string key) { return key.StartsWith("spawn_enemy.subpoint_"); }
+	// Fields whose objects the scene holds turned off until the game turns them on: the spawn points,
+	// the tutorials' panels and the level end's stars.
+	static bool Hidden(string key)
+	{
+		return key.StartsWith("spawn_enemy.subpoint_")
+			|| Regex.IsMatch(key, @"^(Upgrade_Demo\.(Task\d|Task2_Enable|UpgradeBTN|GunSeletedBTN)|FirstTimeDemo_PlayArea\.Task\d|Board_sc\.StarDisplay)$");
+	}
 
 	// Scripts that the placeholders of a field carry.
 	static readonly Dictionary<string, Type> Carries = new Dictionary<string, Type> {

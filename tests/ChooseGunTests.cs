@@ -223,11 +223,14 @@ public class ChooseGunTests
 		Splash.weaspoINT = 0;
 		Engine.LoadScene("ChooseGun");
 		Play.Wait(0.1f);
-		Upgrade_Demo demo = Play.Script<Upgrade_Demo>();
-		Assert.True(demo.Task1.activeSelf);
+		Assert.Equal(new[] { "Task1" }, Play.On(Play.Script<Upgrade_Demo>()));
 		Assert.Equal(7, ChooseGun.GUN_IDNEX);
+		// Back to the menu and in again: the screen's Start restarts the tutorial before the button.
+		Play.Click("ChooseGun.ALCWBackBT");
+		Play.Click("MissionAndLevel_Select.Mission_1");
 		Play.Click("Upgrade_Demo.Task1_Click");
 		Play.Wait(0.1f);
+		Upgrade_Demo demo = Play.Script<Upgrade_Demo>();
 		Assert.True(demo.Task2.activeSelf);
 		Play.Click("ChooseGun.SplashUpgradeBT");
 		Play.Wait(0.1f);
@@ -244,6 +247,11 @@ public class ChooseGunTests
 		Play.Click("ChooseGun.UWBBT");
 		Play.Click("ChooseGun.StartBT");
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstTimeUPgradeDemo"));
+		Engine.LoadScene("ChooseGun");
+		Play.Wait(0.1f);
+		demo = Play.Script<Upgrade_Demo>();
+		Assert.Empty(Play.On(demo));
+		Assert.DoesNotContain(demo.GunSeletedBTN, b => b.activeSelf);
 		Assert.Empty(Engine.Errors);
 	}
 

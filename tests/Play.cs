@@ -29,6 +29,11 @@ static class Play
 	{
 		return ((Canvas)script.GetType().GetField(field).GetValue(script)).enabled;
 	}
+	// The names of the objects that a script's GameObject fields hold and that are on.
+	public static string[] On(object script)
+	{
+		return script.GetType().GetFields().Select(f => f.GetValue(script) as GameObject).Where(g => g != null && g.activeSelf).Select(g => g.name).ToArray();
+	}
 	public static string Text(object script, string field)
 	{
 		return ((Text)script.GetType().GetField(field).GetValue(script)).text;

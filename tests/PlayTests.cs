@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -207,6 +208,7 @@ public class FireTests
 		Play.Wait(0.1f);
 		Board_sc.remainkilled = 1;
 		enemy.health1 = 10;
+		Play.Find("MainPlayer").GetComponent<playerhealth>().ApplyDamage(20);
 		// The scope looks away, so the last kill is a plain shot, not the slow-motion one.
 		Play.Find("Main Camera").transform.Rotate(0, 90, 0);
 		Player.Shoot(enemy.transform.GetChild(0));
@@ -217,7 +219,9 @@ public class FireTests
 		Play.Wait(4f);
 		Board_sc board = Play.Script<Board_sc>();
 		Assert.True(Play.Shown(board, "levelcomplited"));
-		Assert.InRange(PlayerPrefs.GetInt("1_STAR"), 1, 3);
+		// In time but hurt below 90: two stars earned, and two shown.
+		Assert.Equal(2, PlayerPrefs.GetInt("1_STAR"));
+		Assert.Equal(new[] { true, true, false }, new[] { 0, 1, 2 }.Select(i => board.StarDisplay[i].activeSelf));
 		Assert.Equal(2, PlayerPrefs.GetInt("CHK_CompleteLevel"));
 		Assert.Equal(13, PlayerPrefs.GetInt("Set_XP"));
 		Assert.True(PlayerPrefs.GetInt("LevelReward") > 0);
@@ -380,6 +384,9 @@ public class FinishAndItemTests
 		Play.Wait(0.1f);
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstTimeDemo"));
 		Assert.False(demo.Task8.activeSelf);
+		Engine.LoadScene("boat map night");
+		Play.Wait(0.1f);
+		Assert.Empty(Play.On(Play.Script<FirstTimeDemo_PlayArea>()));
 	}
 }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: the frame loop in simulated time, messages, coroutines, scene
-// loads, and the one entry (Engine.Run, Engine.Reset) that the host and the tests call.
+// loads, and the entries (Engine.Run, Engine.Reset, Engine.StartDue) that the host and the tests call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,7 +57,7 @@ namespace UnityEngine
 			Time.Advance(FrameTime);
 			foreach (var d in destroyQueue.ToArray())
 				if (d.Key <= Time.time) { destroyQueue.Remove(d); DestroyNow(d.Value); }
-			foreach (MonoBehaviour m in Behaviours()) StartIfDue(m);
+			StartDue();
 			if (Time.timeScale > 0)
 			{
 				Physics.Step(Time.deltaTime);
@@ -84,6 +84,9 @@ namespace UnityEngine
 						if (c is MonoBehaviour m && !m.destroyed) l.Add(m);
 			return l;
 		}
+
+		// The Starts of the scripts that are on and have not started, as before a frame's input.
+		public static void StartDue() { foreach (MonoBehaviour m in Behaviours()) StartIfDue(m); }
 
 		static void StartIfDue(MonoBehaviour m)
 		{

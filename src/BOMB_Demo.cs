@@ -30,7 +30,7 @@ public class BOMB_Demo : MonoBehaviour {
 		public int provide_time;
 		private int stop_firee;
 		private Vector3 targetPosition;
-		private float firingAngle = 90f;
+		private float firingAngle = 45f;
 		private float gravity = 1f;
 
 
@@ -416,7 +416,8 @@ public class BOMB_Demo : MonoBehaviour {
 				StopCoroutine ("bomb_fire_ready");
 		}
 		/// <summary>
-		/// Called every frame while slow motion is on, so every timed sequence stays halted.
+		/// Called every frame while slow motion is on, so every timed sequence stays halted; the
+		/// soldier is set back to before its roll-in, so it rolls, fires and reloads again afterwards.
 		/// </summary>
 		public void Stop_Animation ()
 		{
@@ -429,16 +430,19 @@ public class BOMB_Demo : MonoBehaviour {
 			StopCoroutine ("bomb_fire_ready");
 			StopCoroutine ("Missile_Fire");
 			muzz_on.SetActive (false);
+			Terrorist = 0;
+			FireTime = 1;
+			RelodTime = 0;
+			stop_firee = 0;
 		}
 	
 		IEnumerator Missile_Fire()
 	{
 		
-		// The bomb is moved to the marker right after spawning, so bomb_position only gives its
-		// rotation.
+		// The bomb is thrown from bomb_position onto the marker.
 		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.position, bomb_position.rotation) as GameObject;
 		GameObject g = (GameObject)GameObject.Find ("Bomb_Plane_circle");
-		Go.transform.position = g.transform.position + new Vector3 (0, 0, 0);
+		targetPosition = g.transform.position + new Vector3 (0, 0, 0);
 		// calculate distance
 		float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);
 		
@@ -447,8 +451,6 @@ public class BOMB_Demo : MonoBehaviour {
 		
 		// extract the X  Y componenent of the velocity
 		float Vx = Mathf.Sqrt(projectile_Velocity) * Mathf.Cos(firingAngle * Mathf.Deg2Rad);
-		// With firingAngle 90 the cosine is near 0, so Vx is near 0 and flightDuration grows very
-		// large.
 		float Vy = Mathf.Sqrt(projectile_Velocity) * Mathf.Sin(firingAngle * Mathf.Deg2Rad);
 		// calculate flight time
 		float flightDuration = target_Distance / Vx;

@@ -24,9 +24,9 @@ public class Bullet : MonoBehaviour {
 	}	
 	IEnumerator D_fire () {
 		GameObject tt = Instantiate(Bulllet,transform.position,transform.rotation)as GameObject;
-		tt.GetComponent<Rigidbody>().AddForce(tt.transform.forward*10);  
 		drone.transform.LookAt(PlayerPos.transform);
 		tt.transform.LookAt(PlayerPos.transform);
+		tt.GetComponent<Rigidbody>().AddForce(tt.transform.forward*10);  
 		FireTime=1;
 		yield return new WaitForSeconds (0.1f);
 		FireTime=0;

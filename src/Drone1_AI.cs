@@ -16,6 +16,7 @@ public class Drone1_AI : MonoBehaviour {
 	public Transform pathGroup ;
 	public bool Walk =true;  
 	private Vector3 MyLastPosition;
+	private float MyDistance;
 	private Vector3 MyStartPosition;
 	private Quaternion MyStartRotation;
 	private bool death=false;     
@@ -62,15 +63,16 @@ public class Drone1_AI : MonoBehaviour {
 		MyStartPosition = transform.position;
 		MyStartRotation = transform.rotation;
 		MyLastPosition = transform.position;
+		MyDistance = distance;
 	}
 	
 	void GetPath(){
-		// The result includes pathGroup itself as path[0]. The drone's own transform is skipped in
-		// case it sits under the group.
+		// The result includes pathGroup itself, which is skipped, as is the drone's own transform
+		// in case it sits under the group.
 		Transform[] pathTransform =  pathGroup.GetComponentsInChildren<Transform> ();
 		path = new List<Transform> ();
 		foreach (Transform path_obj in pathTransform) {
-			if(path_obj != transform){
+			if(path_obj != transform && path_obj != pathGroup){
 				path.Add(path_obj);
 			}
 		}
@@ -92,9 +94,13 @@ public class Drone1_AI : MonoBehaviour {
 		if(PlayerPrefs.GetInt("slow_motion_running") == 1)
 		{
 			// With distance at 0 the waypoint check never passes, so the drone keeps heading for
-			// its current waypoint.
+			// its current waypoint until slow motion ends.
 			distance = 0;
 			GetComponent<Animation>().Stop();
+		}
+		else
+		{
+			distance = MyDistance;
 		}
 		
 		if(Walk == true){

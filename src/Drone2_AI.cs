@@ -16,6 +16,7 @@ public class Drone2_AI : MonoBehaviour {
 	public Transform pathGroup ;
 	public bool Walk =true;  
 	private Vector3 MyLastPosition;
+	private float MyDistance;
 	private Vector3 MyStartPosition;
 	private Quaternion MyStartRotation;
 	private bool death=false;     
@@ -68,15 +69,16 @@ public class Drone2_AI : MonoBehaviour {
 		MyStartPosition = transform.position;
 		MyStartRotation = transform.rotation;
 		MyLastPosition = transform.position;
+		MyDistance = distance;
 	}
 	
 	void GetPath(){
-		// pathGroup itself comes back as path[0]. The drone's own transform is left out in case it
-		// is a child of the group.
+		// pathGroup itself comes back too and is left out, as is the drone's own transform in case
+		// it is a child of the group.
 		Transform[] pathTransform =  pathGroup.GetComponentsInChildren<Transform> ();
 		path = new List<Transform> ();
 		foreach (Transform path_obj in pathTransform) {
-			if(path_obj != transform){
+			if(path_obj != transform && path_obj != pathGroup){
 				path.Add(path_obj);
 			}
 		}
@@ -96,10 +98,14 @@ public class Drone2_AI : MonoBehaviour {
 	void Update(){
 		if(PlayerPrefs.GetInt("slow_motion_running") == 1)
 		{
-			// A zero distance means no waypoint is ever reached, so the drone stays on its current
-			// target.
+			// A zero distance means no waypoint is reached, so the drone stays on its current
+			// target until slow motion ends.
 			distance = 0;
 			GetComponent<Animation>().Stop();
+		}
+		else
+		{
+			distance = MyDistance;
 		}
 
 		if(Walk == true){

@@ -15,6 +15,7 @@ public class Drone3_AI : MonoBehaviour {
 	public Transform pathGroup ;
 	public bool Walk =true;  
 	private Vector3 MyLastPosition;
+	private float MyDistance;
 	private Vector3 MyStartPosition;
 	private Quaternion MyStartRotation;
 	private bool death=false;     
@@ -65,15 +66,16 @@ public class Drone3_AI : MonoBehaviour {
 		MyStartPosition = transform.position;
 		MyStartRotation = transform.rotation;
 		MyLastPosition = transform.position;
+		MyDistance = distance;
 	}
 	
 	void GetPath(){
-		// pathGroup itself is path[0], and the drone's own transform is skipped if it sits under
-		// the group.
+		// pathGroup itself is skipped, and so is the drone's own transform if it sits under the
+		// group.
 		Transform[] pathTransform =  pathGroup.GetComponentsInChildren<Transform> ();
 		path = new List<Transform> ();
 		foreach (Transform path_obj in pathTransform) {
-			if(path_obj != transform){
+			if(path_obj != transform && path_obj != pathGroup){
 				path.Add(path_obj);
 			}
 		}
@@ -93,9 +95,13 @@ public class Drone3_AI : MonoBehaviour {
 	void Update(){
 		if(PlayerPrefs.GetInt("slow_motion_running") == 1)
 		{
-			// Zero distance stops waypoint advancing, so the drone keeps its current target.
+			// Zero distance stops waypoint advancing until slow motion ends.
 			distance = 0;
 			GetComponent<Animation>().Stop();
+		}
+		else
+		{
+			distance = MyDistance;
 		}
 		
 		if(Walk == true){

@@ -15,6 +15,7 @@ public class Drone4_AI : MonoBehaviour {
 	public Transform pathGroup ;
 	public bool Walk =true;  
 	private Vector3 MyLastPosition;
+	private float MyDistance;
 	private Vector3 MyStartPosition;
 	private Quaternion MyStartRotation;
 	private bool death=false;     
@@ -60,15 +61,16 @@ public class Drone4_AI : MonoBehaviour {
 		MyStartPosition = transform.position;
 		MyStartRotation = transform.rotation;
 		MyLastPosition = transform.position;
+		MyDistance = distance;
 	}
 	
 	void GetPath(){
-		// The group's own transform is included as path[0]. This drone is excluded if it is a
-		// child of the group.
+		// The group's own transform is left out, and so is this drone if it is a child of the
+		// group.
 		Transform[] pathTransform =  pathGroup.GetComponentsInChildren<Transform> ();
 		path = new List<Transform> ();
 		foreach (Transform path_obj in pathTransform) {
-			if(path_obj != transform){
+			if(path_obj != transform && path_obj != pathGroup){
 				path.Add(path_obj);
 			}
 		}
@@ -89,9 +91,13 @@ public class Drone4_AI : MonoBehaviour {
 
 		if(PlayerPrefs.GetInt("slow_motion_running") == 1)
 		{
-			// With distance 0 no waypoint counts as reached.
+			// With distance 0 no waypoint counts as reached until slow motion ends.
 			distance = 0;
 			GetComponent<Animation>().Stop();
+		}
+		else
+		{
+			distance = MyDistance;
 		}
 		
 		if(Walk == true){

@@ -45,7 +45,7 @@ public class Enemy_AI : MonoBehaviour
 	int stop_firee;  
 	
 	Vector3 targetPosition;
-	float firingAngle = 90.0f;
+	float firingAngle = 45.0f;
 	float gravity = 1.0f;
 	
 
@@ -697,18 +697,25 @@ case 21:
 
 		// Turns off the muzzle flash, since a stopped muzz_on_off would otherwise leave it lit.
 		muzz_on.SetActive (false);
+
+		// Sets the soldier back to before its roll-in, so once slow motion ends it rolls, fires,
+		// reloads and starts its bomb timer again.
+		Terrorist = 0;
+		FireTime = 1;
+		RelodTime = 0;
+		stop_firee = 0;
 	}
 
 
 	/// <summary>
-	/// Spawns the bomb at the marker and moves it frame by frame along a ballistic arc.
+	/// Spawns the bomb at bomb_position and moves it frame by frame along a ballistic arc onto the marker.
 	/// </summary>
 	IEnumerator Missile_Fire()
 	{   
    
 		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position,bomb_position.transform.rotation ) as GameObject;
         GameObject sat = GameObject.Find("Bomb_Plane_circle");
-        Go.transform.position = sat.transform.position + new Vector3 (0f,0f,0f);
+        targetPosition = sat.transform.position + new Vector3 (0f,0f,0f);
 
 		
 		float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);  

@@ -50,7 +50,7 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 	public int provide_time;
 	
 	
-	private float firingAngle = 90.0f;
+	private float firingAngle = 45.0f;
     	private float gravity = 1.0f;
 	private Vector3 targetPosition;
 		
@@ -263,8 +263,8 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 	void Update () {
 		
 		
-		// Slow motion cancels the coroutines every frame it is flagged, so timers restart from
-		// scratch afterwards.
+		// Slow motion cancels the coroutines every frame it is flagged, so the roll-in and firing
+		// restart from scratch afterwards.
 		if(PlayerPrefs.GetInt ("slow_motion_running") == 1)
 		{
 			
@@ -699,6 +699,14 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		// it lit.
 		muzz_on.SetActive(false);
 		
+		// Back to before the roll-in, started afresh; the one started last runs on once slow motion
+		// ends, so the gunman fires again.
+		Terrorist = 0;
+		FireTime = 1;
+		RelodTime = 0;
+		stop_firee = 0;
+		StartCoroutine("first_time_only");
+		
 		
 		
 		
@@ -713,8 +721,8 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		GameObject gg;
 		gg = GameObject.Find("Bomb_Plane_circle");
 		
-		// The bomb starts at the marker's position, overriding its spawn point.
-		Go.transform.position = gg.transform.position+ new Vector3 (0, 0, 0);
+		// The bomb flies from its spawn point to the marker.
+		targetPosition = gg.transform.position+ new Vector3 (0, 0, 0);
 		// Calculate distance to target
         float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);
 		

@@ -158,7 +158,8 @@ public class JeepFireWithEnemy_AI : MonoBehaviour
 		
 		 {
 		
-		if(PlayerPrefs.GetInt("Stop_Wheel") == 0)
+		// Its own agent is still on only on the frame it parks, whatever another jeep has set.
+		if(GetComponent<UnityEngine.AI.NavMeshAgent>().enabled)
 		
 		 {
 		StartCoroutine("BlastTime");

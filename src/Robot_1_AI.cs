@@ -122,11 +122,15 @@ public class Robot_1_AI : MonoBehaviour {
 	void Update () {
 
 		// Slow motion stops animation and pathing, and the flight branches below skip their
-		// motion, so the robot freezes in place.
+		// motion, so the robot freezes in place; afterwards a walking robot paths again.
 		if( PlayerPrefs.GetInt("slow_motion_running")==1)
 		{
 			GetComponent<Animation>().Stop();
 			GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
+		}
+		else if (Flying == 0)
+		{
+			GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
 		}
 
 		Player = GameObject.FindWithTag ("jeep_fire_target").transform;

@@ -105,6 +105,10 @@ public class Robot_AI : MonoBehaviour {
 			GetComponent<Animation>().Stop();
 			GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
 		}
+		else
+		{
+			GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
+		}
 
 		Player = GameObject.FindWithTag ("jeep_fire_target").transform;
 		

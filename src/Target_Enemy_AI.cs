@@ -162,7 +162,7 @@ public class Target_Enemy_AI : MonoBehaviour
 	void Update()
 	{	
 		// This runs every frame while slow motion is on, so coroutines started later are cancelled
-		// again at once, including a restarted bomb timer.
+		// again at once; the bomb timer that Stop_Animation restarts last runs on afterwards.
 		if (PlayerPrefs.GetInt ("slow_motion_running") == 1) {
 			Stop_Animation ();
 			GetComponent<Animation> ().Stop ();
@@ -415,22 +415,29 @@ public class Target_Enemy_AI : MonoBehaviour
 		StopCoroutine ("bomb_fire_ready");
 		StopCoroutine ("Missile_Fire");
 		muzz_on.SetActive (false);
+		// Back to before the roll-in, with a fresh bomb timer, so the enemy rolls, fires and
+		// throws again once slow motion ends.
+		Terrorist = 0;
+		FireTime = 1;
+		RelodTime = 0;
+		stop_firee = 0;
+		StartCoroutine ("decrease_time");
 	}
 
-	private float firingAngle = 90.0f;
+	private float firingAngle = 45.0f;
 	private float gravity = 1.0f;         
 	private Vector3 targetPosition;
 
 
 	/// <summary>
-	/// Spawns the bomb on the marker and moves it each frame along local Z at Vx, and local Y at Vy
-	/// minus gravity times the elapsed time.
+	/// Spawns the bomb at bomb_position and moves it each frame toward the marker along local Z at
+	/// Vx, and local Y at Vy minus gravity times the elapsed time.
 	/// </summary>
 	IEnumerator Missile_Fire()
 	{
 		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position, bomb_position.transform.rotation) as GameObject;
 		GameObject gg = GameObject.Find ("Bomb_Plane_circle");
-		Go.transform.position = gg.transform.position +new Vector3(0,0,0);
+		targetPosition = gg.transform.position +new Vector3(0,0,0);
 		float target_Distance = Vector3.Distance (Go.transform.position, targetPosition);
 		float projectile_Velocity = target_Distance / (Mathf.Sin (2 * firingAngle * Mathf.Deg2Rad) / gravity);
 		float Vx = Mathf.Sqrt (projectile_Velocity) * Mathf.Cos (firingAngle * Mathf.Deg2Rad);

@@ -392,9 +392,12 @@ public class done_enemy_ai : MonoBehaviour {
 		GetComponent<Animation> ().Play ("throw");
 		GetComponent<Animation> ()["throw"].speed =1.5F;
 		yield return new WaitForSeconds (2F);
-		// obj3 and uiim are not null-checked here, unlike above.
-		obj3.GetComponent<MeshRenderer> ().enabled = false; 
-		uiim.GetComponent<UnityEngine.UI.RawImage> ().enabled = false; 
+		if (obj3) {
+			obj3.GetComponent<MeshRenderer> ().enabled = false; 
+		}
+		if (uiim) {
+			uiim.GetComponent<UnityEngine.UI.RawImage> ().enabled = false; 
+		}
 		yield return new WaitForSeconds (2F);
 		// Reopens firing 4 s after the throw starts.
 		stop_firee = 0;
@@ -405,7 +408,7 @@ public class done_enemy_ai : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Stops every coroutine this script starts by name.
+	/// Stops every coroutine this script starts by name, and sets the soldier back to its start.
 	/// </summary>
 	public void stop_looing()
 	{
@@ -417,6 +420,13 @@ public class done_enemy_ai : MonoBehaviour {
 		StopCoroutine ("muzz_on_off");
 		StopCoroutine ("decrease_time");
 		StopCoroutine ("bomb_fire_ready");
+		// Back to before the roll-in, with a fresh bomb timer, so the soldier rolls, fires and
+		// throws again once slow motion ends.
+		Terrorist = 0;
+		FireTime = 1;
+		RelodTime = 0;
+		stop_firee = 0;
+		StartCoroutine ("decrease_time");
 
 	}
 

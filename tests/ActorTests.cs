@@ -52,6 +52,45 @@ public class ActorTests
 		Play.Wait(3f);
 		Assert.InRange(Vector3.Distance(soldier.transform.position, new Vector3(5, 0, 30)), 0f, 0.5f);
 		Assert.True(Board_sc.health < 100f);
+		FiresOnAfterSlowMotion();
+		Assert.Empty(Engine.Errors);
+	}
+
+	// A finishing shot's slow motion comes and goes mid-burst; the soldier rolls in and fires again.
+	public static void FiresOnAfterSlowMotion()
+	{
+		PlayerPrefs.SetInt("slow_motion_running", 1);
+		Play.Wait(0.5f);
+		PlayerPrefs.SetInt("slow_motion_running", 0);
+		Play.Wait(1f);
+		float before = Board_sc.health;
+		Play.Wait(11f);
+		Assert.True(Board_sc.health < before);
+	}
+
+	[Theory]
+	[InlineData(typeof(Enemy_AI))]
+	[InlineData(typeof(Target_Enemy_AI))]
+	public void ASoldierThrowsABombOntoTheMarker(System.Type kind)
+	{
+		Map.Open("boat map night", 1, 1);
+		Player.Place(new Vector3(0, 1, 0));
+		for (int i = 1; i <= 21; i++) Player.Point(new Vector3(5 * i, 0, 30), (i <= 12 ? "ground_" : "terrace_") + i);
+		new GameObject("bom_center_img").AddComponent<RawImage>();
+		GameObject marker = new GameObject("Bomb_Plane_circle");
+		marker.AddComponent<MeshRenderer>();
+		marker.transform.position = new Vector3(5, 0, 10);
+		GameObject soldier = Scenes.Add("soldier", kind);
+		soldier.transform.position = new Vector3(0, 0, 30);
+		kind.GetField("who_am_i").SetValue(soldier.GetComponent(kind), 1);
+		kind.GetField("provide_time").SetValue(soldier.GetComponent(kind), 1);
+		kind.GetField("prefab").SetValue(soldier.GetComponent(kind), Player.EnemyBullet());
+		// The timer 1 s, the marker 2 s and the throw 2 s; the bomb leaves the soldier's hand.
+		Play.Wait(6.5f);
+		GameObject bomb = Play.Find("bomb(Clone)");
+		Assert.True(Vector3.Distance(bomb.transform.position, marker.transform.position) > 5f);
+		Play.Wait(8f);
+		Assert.InRange(Vector3.Distance(bomb.transform.position, marker.transform.position), 0f, 0.5f);
 		Assert.Empty(Engine.Errors);
 	}
 }
@@ -71,6 +110,12 @@ public class VehicleTests
 		ai.who_am_i = 1;
 		ai.prefab = Player.EnemyBullet();
 		Transform body = Player.Part(jeep, "jeep");
+		// A jeep with men, bound for a farther post.
+		Player.Point(new Vector3(20, 0, 60), "JeepPOS2");
+		GameObject jeep2 = Scenes.Add("jeep2", typeof(JeepFireWithEnemy_AI));
+		jeep2.transform.position = new Vector3(0, 0, 60);
+		jeep2.GetComponent<JeepFireWithEnemy_AI>().who_am_i = 2;
+		jeep2.GetComponent<JeepFireWithEnemy_AI>().prefab = Player.EnemyBullet();
 		Play.Wait(0.1f);
 		// Wheels still turning: the jeep takes no damage.
 		float full = ai.health1;
@@ -83,6 +128,9 @@ public class VehicleTests
 		Player.Shoot(body);
 		Assert.True(jeep == null);
 		Assert.Equal(1, Board_sc.totalkilled);
+		// The other jeep parks after the first and can still be blown up 12 s later.
+		Play.Wait(15f);
+		Assert.Equal(1, PlayerPrefs.GetInt("Blast_Ready_Jeep"));
 	}
 
 	[Fact]
@@ -170,8 +218,8 @@ public class AircraftTests
 		Player.Place(new Vector3(0, 1, 0));
 		Map.Bullet();
 		Transform path = Player.Point(new Vector3(0, 20, 50), "path");
-		Player.Point(new Vector3(10, 20, 50)).SetParent(path, true);
 		Player.Point(new Vector3(-10, 20, 50)).SetParent(path, true);
+		Player.Point(new Vector3(10, 20, 50)).SetParent(path, true);
 		GameObject drone = Scenes.Add("drone", typeof(Drone1_AI));
 		drone.transform.position = new Vector3(0, 20, 50);
 		Drone1_AI ai = drone.GetComponent<Drone1_AI>();
@@ -183,10 +231,30 @@ public class AircraftTests
 		Play.Wait(1f);
 		Assert.InRange(drone.transform.position.x, 4f, 6f);
 		Assert.True(Board_sc.health < 100f);
+		// Slow motion holds it to its waypoint; afterwards it laps on to the first one.
+		PlayerPrefs.SetInt("slow_motion_running", 1);
+		Play.Wait(0.5f);
+		PlayerPrefs.SetInt("slow_motion_running", 0);
+		Play.Wait(3f);
+		Assert.InRange(drone.transform.position.x, -5f, 5f);
 		ai.health1 = 10;
 		Player.Shoot(body);
 		Assert.False(drone.activeSelf);
 		Assert.Equal(1, Board_sc.totalkilled);
+	}
+
+	[Fact]
+	public void ADroneGunShootsAtThePlayerWhereverItFaces()
+	{
+		Map.Open("boat map night", 1, 1);
+		GameObject gun = Scenes.Add("drone_gun", typeof(Bullet));
+		gun.transform.position = new Vector3(0, 20, 50);
+		Bullet ai = gun.GetComponent<Bullet>();
+		ai.PlayerPos = Player.Point(new Vector3(0, 20, 0)).gameObject;
+		ai.Bulllet = Map.Prefab("drone_bullet");
+		ai.Bulllet.AddComponent<Rigidbody>().useGravity = false;
+		Play.Wait(0.5f);
+		Assert.True(Play.Find("drone_bullet(Clone)").GetComponent<Rigidbody>().velocity.z < 0);
 	}
 
 	[Fact]
@@ -232,6 +300,12 @@ public class RobotTests
 		kind.GetField("TargetPoint").SetValue(ai, new Transform[5]);
 		kind.GetField("prefab").SetValue(ai, Player.EnemyBullet());
 		Transform body = Player.Part(robot, tag);
+		// A walking robot paths again once slow motion ends; one that took off flies on.
+		PlayerPrefs.SetInt("slow_motion_running", 1);
+		Play.Wait(0.1f);
+		PlayerPrefs.SetInt("slow_motion_running", 0);
+		Play.Wait(0.1f);
+		Assert.True(robot.GetComponent<UnityEngine.AI.NavMeshAgent>().enabled || robot.transform.position.y > 0);
 		Play.Wait(8f);
 		Assert.True(Board_sc.health < 100f);
 		Assert.Empty(Engine.Errors);
@@ -316,6 +390,7 @@ public class SoldierKindTests
 		Assert.Equal(1, PlayerPrefs.GetInt("first_bull_fire"));
 		Play.Wait(10f);
 		Assert.True(Board_sc.health < 100f);
+		ActorTests.FiresOnAfterSlowMotion();
 		Assert.Empty(Engine.Errors);
 	}
 }

@@ -563,9 +563,9 @@ public class ChooseGun : MonoBehaviour
                 ScrollGunPower[i].fillAmount = TempAachi0 += BarMove;
             }
         }
-        for (int i = 0; i < GunName.Length; i++)
+        // GUN_IDNEX is 1-based; 0 means no gun is selected, and GunName keeps its last text.
+        for (int i = 0; i < GunName.Length && GUN_IDNEX > 0; i++)
         {
-            // GUN_IDNEX is 1-based; 0 means no gun is selected.
             GunName[i].text = "" + Weapon_Name[GUN_IDNEX - 1];
         }
 
@@ -1674,7 +1674,7 @@ public class ChooseGun : MonoBehaviour
         RL[1].enabled = true;
         RL[2].enabled = true;
         // Pistols are ids 1 and 2. A primary outside that range falls back to 1.
-        if (PlayerPrefs.GetInt("EquippedGun1") < 3)
+        if (PlayerPrefs.GetInt("EquippedGun1") > 0 && PlayerPrefs.GetInt("EquippedGun1") < 3)
         {
             GUN_IDNEX = PlayerPrefs.GetInt("EquippedGun1");
         }
@@ -2063,7 +2063,7 @@ public class ChooseGun : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt(STABILITY) == 1)
         {
-            CoinPrize = CoinPrize + 194;
+            CoinPrize = CoinPrize + 184;
             L1 = 1;
         }
         else if (PlayerPrefs.GetInt(STABILITY) == 2)

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System;
 
 /// <summary>
-/// Seven-slot login reward track. Progress is "daily_increase_value" (1 to 7), and the weekday name
+/// Seven-slot login reward track. Progress is "daily_increase_value" (1 to 7), and the date
 /// of the last claim is kept in "accept_reward_day".
 /// </summary>
 public class daily_reward : MonoBehaviour
@@ -19,7 +19,7 @@ public class daily_reward : MonoBehaviour
 
 	void Start ()
 	{
-		curent_dayy = System.DateTime.Now.DayOfWeek.ToString();
+		curent_dayy = System.DateTime.Now.ToString("yyyy-MM-dd");
 		accept_dayy = PlayerPrefs.GetString("accept_reward_day");
 
 		// GetInt gives 0 for a missing key, so this runs on first launch only: it starts the track
@@ -32,10 +32,10 @@ public class daily_reward : MonoBehaviour
 
 	void Update ()
 	{
-		curent_dayy = System.DateTime.Now.DayOfWeek.ToString();
+		curent_dayy = System.DateTime.Now.ToString("yyyy-MM-dd");
 		accept_dayy = PlayerPrefs.GetString("accept_reward_day");
 
-		// A claim is open whenever today's weekday name differs from the stored one. Value 1..7
+		// A claim is open whenever today's date differs from the stored one. Value 1..7
 		// picks button index 0..6, and ReceivBTN needs 7 entries.
 		if(curent_dayy!=accept_dayy){
 			int wq = PlayerPrefs.GetInt("daily_increase_value");
@@ -61,8 +61,8 @@ public class daily_reward : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Pays only when progress equals this slot. Stamping today's weekday closes the claim until
-	/// the name changes.
+	/// Pays only when progress equals this slot. Stamping today's date closes the claim until
+	/// the date changes.
 	/// </summary>
 	public void day1(){
 		if(curent_dayy!=accept_dayy){
@@ -70,7 +70,7 @@ public class daily_reward : MonoBehaviour
 			if(b==1){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+200);
 				PlayerPrefs.SetInt("daily_increase_value",2);
@@ -83,7 +83,7 @@ public class daily_reward : MonoBehaviour
 			if(b==2){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+300);
 				PlayerPrefs.SetInt("daily_increase_value",3);
@@ -96,7 +96,7 @@ public class daily_reward : MonoBehaviour
 			if(b==3){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+500);
 				PlayerPrefs.SetInt("daily_increase_value",4);
@@ -109,7 +109,7 @@ public class daily_reward : MonoBehaviour
 			if(b==4){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+700);
 				PlayerPrefs.SetInt("daily_increase_value",5);
@@ -122,7 +122,7 @@ public class daily_reward : MonoBehaviour
 			if(b==5){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				// Slot 5 pays ELITE_GOLD instead of ELITE_MONEY.
 				PlayerPrefs.SetInt("ELITE_GOLD", PlayerPrefs.GetInt("ELITE_GOLD")+10);
@@ -136,7 +136,7 @@ public class daily_reward : MonoBehaviour
 			if(b==6){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+1000);
 				PlayerPrefs.SetInt("daily_increase_value",7);
@@ -153,7 +153,7 @@ public class daily_reward : MonoBehaviour
 			if(b==7){
 				UpgradeClickSOund();
 				GoldPartical();
-				string t = System.DateTime.Now.DayOfWeek.ToString();
+				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
 				PlayerPrefs.SetString("accept_reward_day", t);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+100);
 				if(PlayerPrefs.GetInt("ZF3D_GUN_8_BUY") == 0)

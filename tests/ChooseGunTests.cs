@@ -23,6 +23,9 @@ public class ChooseGunTests
 	[Fact]
 	public void WeaponScreensBrowseGunsAndGoBack()
 	{
+		// No primary gun saved: the screen opens and names none.
+		Open(1, () => PlayerPrefs.SetInt("PRIMARY_GUN", 0));
+		Assert.Empty(Engine.Errors);
 		ChooseGun gun = Open();
 		Assert.True(gun.WeaponsCategories.enabled);
 		Play.Click("ChooseGun.PistolBT");

@@ -155,7 +155,7 @@ public class ItemDisplay_PlayArea : MonoBehaviour
 								StartCoroutine ("UseItem_2");
 						}	
 				}	else if (PlayerPrefs.GetInt ("equippeditem2") == 2) {
-						if (PlayerPrefs.GetInt ("firstaidkit") > 0) {
+						if (PlayerPrefs.GetInt ("firstaidkit") > 0 && Board_sc.health > 0) {
 								BTNSound ();
 								PlayerPrefs.SetInt ("firstaidkit", PlayerPrefs.GetInt ("firstaidkit") - 1);
 								FirstAIDKit ();
@@ -192,7 +192,7 @@ public class ItemDisplay_PlayArea : MonoBehaviour
 								StartCoroutine ("UseItem_3");	
 						}	
 				}	else if (PlayerPrefs.GetInt ("equippeditem3") == 2) {
-						if (PlayerPrefs.GetInt ("firstaidkit") > 0) {
+						if (PlayerPrefs.GetInt ("firstaidkit") > 0 && Board_sc.health > 0) {
 								BTNSound ();
 								PlayerPrefs.SetInt ("firstaidkit", PlayerPrefs.GetInt ("firstaidkit") - 1);
 								FirstAIDKit ();
@@ -338,14 +338,15 @@ public class ItemDisplay_PlayArea : MonoBehaviour
 		}
 	
 		/// <summary>
-		/// The ammo box boost lasts 15 seconds and shares the effect object with gold bullets.
+		/// The ammo box boost lasts 15 seconds and shares the effect object with gold bullets, which
+		/// keep it shown while they run.
 		/// </summary>
 		IEnumerator stopAmoBox ()
 		{  
 				RUN_bullet_New.ammobox = true;
 		GoldBullet_Effect.SetActive (true);
 				yield return new WaitForSeconds (15);
-		GoldBullet_Effect.SetActive (false);
+		GoldBullet_Effect.SetActive (PlayerPrefs.GetInt ("GoldBullet") == 1);
 				RUN_bullet_New.ammobox = false;
 		}
 	
@@ -362,7 +363,7 @@ public class ItemDisplay_PlayArea : MonoBehaviour
 						PlayerPrefs.SetInt ("GoldBullet", 1); 
 						GoldBullet_Effect.SetActive (true); 
 						yield return new WaitForSeconds (15);
-						GoldBullet_Effect.SetActive (false);
+						GoldBullet_Effect.SetActive (RUN_bullet_New.ammobox);
 						PlayerPrefs.SetInt ("GoldBullet", 0); 
 				}
 		}

@@ -18,8 +18,8 @@ public class PlayerDamege : MonoBehaviour {
 		Health -= Amount;
 		// Fill is read from Health before the clamp; -10 health still sets the bar to -0.1.
 		Healthbar.fillAmount = Health / 100.0f;
-		// Strictly below zero, so exactly 0 keeps the collider.
-		if (Health < 0)
+		// At zero or below the collider goes.
+		if (Health <= 0)
 		{
 			Health = 0;
 			// Removing the collider stops further hits from reaching this object.

@@ -38,9 +38,9 @@ public class playerhealth : MonoBehaviour {
 
 		}
 
-		// Heartbeat starts once at or below 20 health; flag a stays set until stopheartbeat clears
-		// it.
-		if (health <= 20 && GetComponent<AudioSource>() && !a) {
+		// Heartbeat starts once this hit leaves 20 health or less; flag a stays set until
+		// stopheartbeat clears it.
+		if (health - damage <= 20 && GetComponent<AudioSource>() && !a) {
 			
 		GetComponent<AudioSource>().Play();
 			a = true;
@@ -51,7 +51,8 @@ public class playerhealth : MonoBehaviour {
 
 		Board_sc.health = health;
 
-		// Restarting while an earlier flash runs lets that older one hide the overlay early.
+		// A new hit's flash replaces the one still running, so it shows its full 1.5 s.
+		StopCoroutine("blood_true_false");
 		StartCoroutine("blood_true_false");
 	}
 

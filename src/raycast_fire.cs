@@ -22,8 +22,8 @@ public class raycast_fire : MonoBehaviour
         
 
         
-        // Throws if ScopeSmall is absent from the scene, before any raycast.
-        Transform scope = GameObject.Find("ScopeSmall").transform;
+        // Null while ScopeSmall is absent or turned off.
+        GameObject scope = GameObject.Find("ScopeSmall");
         Vector3 forward = transform.TransformDirection(Vector3.forward);
         Debug.DrawRay(transform.position, forward * 50, Color.green);
 
@@ -49,11 +49,15 @@ public class raycast_fire : MonoBehaviour
                     PlayerPrefs.SetInt("DemoTask", 1);
                 }
             }
-            else
+            else if (scopesmall)
             {
-                // When the ray misses entirely, the crosshair keeps its last color.
+                // Anything else, or nothing at all (below), turns the crosshair white.
                 scopesmall.GetComponent<RawImage>().color = Color.white;
             }
+        }
+        else if (scope)
+        {
+            scope.GetComponent<RawImage>().color = Color.white;
         }
     }
 

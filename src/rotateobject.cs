@@ -22,8 +22,8 @@ public class rotateobject : MonoBehaviour {
 
 	
 
-	Event e;
-	Event e1;
+	Vector2 e;
+	Vector2 e1;
 
 
 	void Start () {
@@ -40,10 +40,11 @@ public class rotateobject : MonoBehaviour {
 	{
 	speed = PlayerPrefs.GetFloat("SENSITIVITY");
 	
-		// Event.current is normally only set during OnGUI, so outside it these rectangles may not
-		// reflect the touch.
-		e = Event.current;
-		e1 = Event.current;
+		// The first touch's position, with y from the top as the rectangles below measure it.
+		if (Input.touchCount > 0) {
+			e = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
+		}
+		e1 = e;
 
 		float buttonWidth = Screen.width / 50f;
 		float buttonHeight = Screen.height / 50f;
@@ -65,7 +66,7 @@ float touchdha = 0 ;
 
 		{
 
-			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e.mousePosition) && !myRect1.Contains(e1.mousePosition))
+			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e) && !myRect1.Contains(e1))
 
 
 			{

@@ -25,7 +25,8 @@ public class slow_motion_ray : MonoBehaviour
 		// Damage is recomputed every frame, so gun upgrades apply right away.
 		BULET_DEMAGE = current_PowerCalulate_P();
 
-		Transform scopet = GameObject.Find("ScopeSmall").transform;
+		// Null while ScopeSmall is absent or turned off.
+		GameObject scopet = GameObject.Find("ScopeSmall");
 
 		Vector3 fwd = transform.TransformDirection(Vector3.forward);
 
@@ -167,12 +168,21 @@ public class slow_motion_ray : MonoBehaviour
 					SlowBulletFire();
 				}
 				}
-			else
+			else if(small_sooper)
 			{
 				small_sooper.GetComponent<RawImage>().color = Color.white;
 			}
 
 			Debug.Log("HHHHHHHHHHHHHHHHH : "+ EnemyHealth);
+		}
+		else
+		{
+			// Aimed at nothing: no enemy bar, no warning and a white scope.
+			EnemyBar.SetActive(false);
+			not_fire_death.SetActive(false);
+			if(scopet){
+				scopet.GetComponent<RawImage>().color = Color.white;
+			}
 		}
 
 	}

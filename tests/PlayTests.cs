@@ -41,6 +41,13 @@ public class PlayTests
 		Input.SetKey("right", false);
 		Assert.Equal(15f, cam.GetComponent<Camera>().fieldOfView);
 		Assert.InRange(cam.eulerAngles.y, 10.9f, 11.1f);
+		// A drag over the fire button's corner turns nothing; one mid-screen turns the view.
+		Input.touches.Add(new Touch { position = new Vector2(1200, 100), deltaPosition = new Vector2(100, 0), phase = TouchPhase.Moved });
+		Play.Wait(0.2f);
+		Assert.InRange(cam.eulerAngles.y, 10.9f, 11.1f);
+		Input.touches[0] = new Touch { position = new Vector2(640, 360), deltaPosition = new Vector2(100, 0), phase = TouchPhase.Moved };
+		Play.Wait(0.2f);
+		Assert.True(cam.eulerAngles.y > 20f);
 	}
 
 	[Fact]
@@ -73,6 +80,28 @@ public class PlayTests
 		Play.Wait(0.1f);
 		Assert.Equal(Color.red, cross.color);
 		Assert.Equal(1, PlayerPrefs.GetInt("DemoTask"));
+		// The small scope turned off: aiming goes on without it.
+		cross.gameObject.SetActive(false);
+		Play.Wait(0.1f);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void AHitFlashesTheOverlayAndALowOneStartsTheHeartbeat()
+	{
+		Map.Open("boat map night", 1, 1);
+		GameObject me = Play.Find("MainPlayer");
+		AudioSource heartbeat = me.AddComponent<AudioSource>();
+		playerhealth health = me.GetComponent<playerhealth>();
+		health.ApplyDamage(85);
+		Assert.True(heartbeat.isPlaying);
+		Play.Wait(1f);
+		// A second hit's flash runs its own 1.5 s.
+		health.ApplyDamage(5);
+		Play.Wait(1f);
+		Assert.True(health.Damageimg.enabled);
+		Play.Wait(0.6f);
+		Assert.False(health.Damageimg.enabled);
 	}
 
 	[Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Input keys, touches and the mouse, and Event.current, as the host or a test sets them.
+// Stand-in for the Unity engine: Input keys and touches, as the host or a test sets them.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -16,19 +16,12 @@ namespace UnityEngine
 	{
 		static readonly HashSet<string> held = new HashSet<string>();
 		public static readonly List<Touch> touches = new List<Touch>();
-		public static Vector3 mousePosition;
 
 		// The host or a test holds a key (Unity's names: "left", "up", "space") or lets it go.
 		public static void SetKey(string key, bool down) { if (down) held.Add(key); else held.Remove(key); }
 		public static bool GetKey(string key) { return held.Contains(key); }
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
-		internal static void Reset() { held.Clear(); touches.Clear(); mousePosition = Vector3.zero; }
-	}
-
-	public class Event
-	{
-		public Vector2 mousePosition { get { return Input.mousePosition; } }
-		public static Event current { get; } = new Event();
+		internal static void Reset() { held.Clear(); touches.Clear(); }
 	}
 }

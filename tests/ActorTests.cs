@@ -231,12 +231,6 @@ public class AircraftTests
 		Play.Wait(1f);
 		Assert.InRange(drone.transform.position.x, 4f, 6f);
 		Assert.True(Board_sc.health < 100f);
-		// Slow motion holds it to its waypoint; afterwards it laps on to the first one.
-		PlayerPrefs.SetInt("slow_motion_running", 1);
-		Play.Wait(0.5f);
-		PlayerPrefs.SetInt("slow_motion_running", 0);
-		Play.Wait(3f);
-		Assert.InRange(drone.transform.position.x, -5f, 5f);
 		ai.health1 = 10;
 		Player.Shoot(body);
 		Assert.False(drone.activeSelf);

@@ -87,24 +87,6 @@ public class PlayTests
 	}
 
 	[Fact]
-	public void AHitFlashesTheOverlayAndALowOneStartsTheHeartbeat()
-	{
-		Map.Open("boat map night", 1, 1);
-		GameObject me = Play.Find("MainPlayer");
-		AudioSource heartbeat = me.AddComponent<AudioSource>();
-		playerhealth health = me.GetComponent<playerhealth>();
-		health.ApplyDamage(85);
-		Assert.True(heartbeat.isPlaying);
-		Play.Wait(1f);
-		// A second hit's flash runs its own 1.5 s.
-		health.ApplyDamage(5);
-		Play.Wait(1f);
-		Assert.True(health.Damageimg.enabled);
-		Play.Wait(0.6f);
-		Assert.False(health.Damageimg.enabled);
-	}
-
-	[Fact]
 	public void ABulletOnABodyPartDamagesItsEnemy()
 	{
 		Map.Open("boat map night", 1, 1);

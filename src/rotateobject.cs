@@ -23,7 +23,6 @@ public class rotateobject : MonoBehaviour {
 	
 
 	Vector2 e;
-	Vector2 e1;
 
 
 	void Start () {
@@ -44,7 +43,6 @@ public class rotateobject : MonoBehaviour {
 		if (Input.touchCount > 0) {
 			e = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
 		}
-		e1 = e;
 
 		float buttonWidth = Screen.width / 50f;
 		float buttonHeight = Screen.height / 50f;
@@ -66,7 +64,7 @@ float touchdha = 0 ;
 
 		{
 
-			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e) && !myRect1.Contains(e1))
+			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e) && !myRect1.Contains(e))
 
 
 			{

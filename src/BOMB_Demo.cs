@@ -45,8 +45,8 @@ public class BOMB_Demo : MonoBehaviour {
 			Terrorist = 0;
 			FireTime = 1;
 			// Random.Range with ints excludes the upper bound, so a magazine holds 1 to 4 shots.
-			int a= UnityEngine.Random.Range (1, 5);
-			total_bullet = a;
+			int rndBullet= UnityEngine.Random.Range (1, 5);
+			total_bullet = rndBullet;
 			RelodTime = 0;
 
 			// who_am_i from 1 to 21 picks cover point who_am_i - 1; any other value leaves
@@ -244,8 +244,8 @@ public class BOMB_Demo : MonoBehaviour {
 		}
 		void EnemyBullet (){
 		
-			int b = UnityEngine.Random.Range (1, 5);
-			total_bullet = b;
+			int rndBullet = UnityEngine.Random.Range (1, 5);
+			total_bullet = rndBullet;
 		}
 		/// <summary>
 		/// FireTime = 1 during the 0.2 s wait limits fire to about five shots per second.
@@ -253,9 +253,9 @@ public class BOMB_Demo : MonoBehaviour {
 		IEnumerator Terrorist_Fire_Bullet(){
 
 			total_bullet = total_bullet - 1;
-			GameObject Go = GameObject.Find ("SOUND");
-			if (Go) {
-				Go.GetComponent <SoundManager> ().EnemyGunFireSound ();
+			GameObject sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent <SoundManager> ().EnemyGunFireSound ();
 			}
 			JalrolixPoolingSystem.EZ_PoolManager.Spawn (terro_particll, Terrorist_Bullet_Pos.transform.position, Terrorist_Bullet_Pos.transform.rotation);	
 			StartCoroutine ("muzz_on_off");
@@ -321,93 +321,93 @@ public class BOMB_Demo : MonoBehaviour {
 			PlayerPrefs.SetInt ("BombfireTime" , PlayerPrefs.GetInt ("BombfireTime") + 1);
 		
 
-			GameObject go = (GameObject)GameObject.Find ("bom_center_img");
-			if (go) {
-				go.GetComponent<UnityEngine.UI.RawImage> ().enabled = true;
+			GameObject bombWarning = GameObject.Find ("bom_center_img");
+			if (bombWarning) {
+				bombWarning.GetComponent<UnityEngine.UI.RawImage> ().enabled = true;
 			}
 
 		// The marker is placed from the city and position keys; cities 5 to 8 repeat the spots of
 		// 1 to 4.
-		GameObject g = (GameObject)GameObject.Find ("Bomb_Plane_circle");
-		if (g) {
-			g.GetComponent<MeshRenderer> ().enabled = true;
+		GameObject bombMarker = GameObject.Find ("Bomb_Plane_circle");
+		if (bombMarker) {
+			bombMarker.GetComponent<MeshRenderer> ().enabled = true;
 
 
 			if (PlayerPrefs.GetInt ("city") == 1) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 2) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 3) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 4) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 5) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 6) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 7) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
 				}
 			} else if (PlayerPrefs.GetInt ("city") == 8) {
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					g.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					g.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					g.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 			}
 		}
-				// Marker shows for 2 s, then the throw plays; go and g must have been found, or
-				// hiding them throws here.
+				// Marker shows for 2 s, then the throw plays; the warning and the marker must have been
+				// found, or hiding them throws here.
 				yield return new WaitForSeconds(2f);
 				stop_firee = provide_time;
 				GetComponent<Animation>().Play ("throw");
 				GetComponent<Animation>() ["throw"].speed = 1.5f;
 				yield return new WaitForSeconds(2f);
-				g.GetComponent<MeshRenderer> ().enabled = false;
-				go.GetComponent<UnityEngine.UI.RawImage> ().enabled = false;
+				bombMarker.GetComponent<MeshRenderer> ().enabled = false;
+				bombWarning.GetComponent<UnityEngine.UI.RawImage> ().enabled = false;
 				StartCoroutine ("Missile_Fire");
 				yield return new WaitForSeconds(3f);
 				// Clearing the throw state lets the soldier aim and fire at the normal target
@@ -440,11 +440,11 @@ public class BOMB_Demo : MonoBehaviour {
 	{
 		
 		// The bomb is thrown from bomb_position onto the marker.
-		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.position, bomb_position.rotation) as GameObject;
-		GameObject g = (GameObject)GameObject.Find ("Bomb_Plane_circle");
-		targetPosition = g.transform.position + new Vector3 (0, 0, 0);
+		GameObject bomb = Instantiate (Resources.Load ("bomb"), bomb_position.position, bomb_position.rotation) as GameObject;
+		GameObject bombMarker = GameObject.Find ("Bomb_Plane_circle");
+		targetPosition = bombMarker.transform.position;
 		// calculate distance
-		float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);
+		float target_Distance = Vector3.Distance(bomb.transform.position, targetPosition);
 		
 		// calculate the velocity needed to throw the object to the target at specified angle.
 		float projectile_Velocity = target_Distance / (Mathf.Sin(2 * firingAngle * Mathf.Deg2Rad) / gravity);
@@ -456,14 +456,14 @@ public class BOMB_Demo : MonoBehaviour {
 		float flightDuration = target_Distance / Vx;
 		
 		// rotate projectile to face the target.
-		Go.transform.rotation = Quaternion.LookRotation(targetPosition - Go.transform.position);
+		bomb.transform.rotation = Quaternion.LookRotation(targetPosition - bomb.transform.position);
 		
 		// Each frame moves by the current vertical speed minus gravity times elapsed time, a
 		// simple ballistic arc.
 		float elapse_time = 0;	
 		while(elapse_time < flightDuration)
 		{
-			Go.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
+			bomb.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
 			
 			elapse_time += Time.deltaTime;
 			

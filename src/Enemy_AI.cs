@@ -446,18 +446,18 @@ case 21:
 
 		// This counter is kept in PlayerPrefs so it is shared with everything else that reads it.
 		PlayerPrefs.SetInt ("BombfireTime", PlayerPrefs.GetInt ("BombfireTime") + 1);
-		GameObject g1 = GameObject.Find("bom_center_img");
+		GameObject bombWarning = GameObject.Find("bom_center_img");
 		
-		if(g1)
+		if(bombWarning)
 		{
-			g1.GetComponent<RawImage> ().enabled = true;
+			bombWarning.GetComponent<RawImage> ().enabled = true;
 		}
 		
-		GameObject gg = GameObject.Find("Bomb_Plane_circle");
+		GameObject bombMarker = GameObject.Find("Bomb_Plane_circle");
 
-		if (gg) 
+		if (bombMarker) 
 		{
-			gg.GetComponent<MeshRenderer> ().enabled = true;
+			bombMarker.GetComponent<MeshRenderer> ().enabled = true;
 			
 			// Cities 5 to 8 reuse the marker positions of cities 1 to 4. Any other city or slot
 			// value leaves the marker where it already is.
@@ -469,17 +469,17 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1)
 				{
-					gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) 
 				{
-					gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
-					gg.transform.position = new Vector3 (73.28f, 46.7f, -14.75f );
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f );
 				}
 				break;
 				
@@ -489,19 +489,19 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 					
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 					
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}   
 				
 				break;
@@ -510,7 +510,7 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) 
 				{
-					gg.transform.position = new Vector3 (130.82f,  -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f,  -1.89f, 1.48f);
 					
 				} 
 				
@@ -518,12 +518,12 @@ case 21:
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
 					
-					gg.transform.position = new Vector3 (130.41f,  -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f,  -1.89f, 7.23f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
-					gg.transform.position = new Vector3 (130.88f,  -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f,  -1.89f, 12.32f);
 				}
 				
 				break;
@@ -533,7 +533,7 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) 
 				{
-					gg.transform.position = new Vector3 (637.073f,  0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f,  0.107f, -107.65f);
 					
 				} 
 				
@@ -541,12 +541,12 @@ case 21:
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
 					
-					gg.transform.position = new Vector3 (641.22f,  0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f,  0.107f, -107.65f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
-					gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 				
 				break;
@@ -557,17 +557,17 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1)
 				{
-					gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) 
 				{
-					gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
-					gg.transform.position = new Vector3 (73.28f, 46.7f, -14.75f );
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f );
 				}
 				break;
 
@@ -575,19 +575,19 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 					
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 					
 				}
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3)
 				{
-					gg.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}   
 				
 				break;
@@ -596,7 +596,7 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) 
 				{
-					gg.transform.position = new Vector3 (130.82f,  -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f,  -1.89f, 1.48f);
 					
 				} 
 				
@@ -604,12 +604,12 @@ case 21:
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
 					
-					gg.transform.position = new Vector3 (130.41f,  -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f,  -1.89f, 7.23f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
-					gg.transform.position = new Vector3 (130.88f,  -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f,  -1.89f, 12.32f);
 				}
 				
 				break;
@@ -618,7 +618,7 @@ case 21:
 				
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) 
 				{
-					gg.transform.position = new Vector3 (637.073f,  0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f,  0.107f, -107.65f);
 					
 				} 
 				
@@ -626,13 +626,13 @@ case 21:
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2)
 				{
 					
-					gg.transform.position = new Vector3 (641.22f,  0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f,  0.107f, -107.65f);
 				} 
 				
 				else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) 
 				{
 					
-					gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 				
 				break;
@@ -655,9 +655,9 @@ case 21:
 
 		yield return new WaitForSeconds(2f);
 
-		gg.GetComponent<MeshRenderer> ().enabled = false;
+		bombMarker.GetComponent<MeshRenderer> ().enabled = false;
 		
-		g1.GetComponent<RawImage> ().enabled = false;
+		bombWarning.GetComponent<RawImage> ().enabled = false;
 
 		StartCoroutine ("Missile_Fire");
 
@@ -713,12 +713,12 @@ case 21:
 	IEnumerator Missile_Fire()
 	{   
    
-		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position,bomb_position.transform.rotation ) as GameObject;
-        GameObject sat = GameObject.Find("Bomb_Plane_circle");
-        targetPosition = sat.transform.position + new Vector3 (0f,0f,0f);
+		GameObject bomb = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position,bomb_position.transform.rotation ) as GameObject;
+        GameObject bombMarker = GameObject.Find("Bomb_Plane_circle");
+        targetPosition = bombMarker.transform.position;
 
 		
-		float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);  
+		float target_Distance = Vector3.Distance(bomb.transform.position, targetPosition);  
 
 		
 		// The result is v², from the range formula d = v² sin(2θ) / g, which is why it goes
@@ -737,14 +737,14 @@ case 21:
 		
 		// Translate works in local space, so after this rotation z is the forward direction of the
 		// flight.
-		Go.transform.rotation = Quaternion.LookRotation(targetPosition - Go.transform.position);  
+		bomb.transform.rotation = Quaternion.LookRotation(targetPosition - bomb.transform.position);  
 
 		 
 		float elapse_time = 0;  
 		  
 		while (elapse_time < flightDuration)  
 		{  
-			Go.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);  
+			bomb.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);  
 
 			elapse_time += Time.deltaTime;  
   

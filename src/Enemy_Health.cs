@@ -172,8 +172,6 @@ public class Enemy_Health : MonoBehaviour
 		int RandomPlay = UnityEngine.Random.Range(0,die.Length);
 
 		
-		GameObject Mc = GameObject.Find("Main Camera");
-		
 		yield return new WaitForSeconds(0f);
 		
 		// The corpse is spawned at this transform, which stays valid after deactivation.
@@ -184,20 +182,20 @@ public class Enemy_Health : MonoBehaviour
 		
 		
 
-		GameObject g1 = GameObject.Find("bom_center_img");
+		GameObject bombWarning = GameObject.Find("bom_center_img");
 		
-		if(g1)
+		if(bombWarning)
 		{
 
-			g1.GetComponent<RawImage> ().enabled = false;
+			bombWarning.GetComponent<RawImage> ().enabled = false;
 		}
 		
-		GameObject gg = GameObject.Find("Bomb_Plane_circle");
+		GameObject bombMarker = GameObject.Find("Bomb_Plane_circle");
 		
-		if (gg)
+		if (bombMarker)
 		{
 
-			gg.GetComponent<MeshRenderer> ().enabled = false;
+			bombMarker.GetComponent<MeshRenderer> ().enabled = false;
 		}
 		
 		StopCoroutine ("terrorist_death");
@@ -209,7 +207,7 @@ public class Enemy_Health : MonoBehaviour
 	public void replace_death_zb()
 	{		
 		
-		GameObject Go = Instantiate(deadreplace, transform.position, transform.rotation) as GameObject;
+		Instantiate(deadreplace, transform.position, transform.rotation);
 		
 		
 	}

@@ -500,32 +500,32 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		// This counts bombs thrown across the session.
 		PlayerPrefs.SetInt("BombfireTime",PlayerPrefs.GetInt ("BombfireTime")+1);
 		
-		GameObject g1;
-		GameObject gg;
-		g1 = GameObject.Find("bom_center_img");
+		GameObject bombWarning;
+		GameObject bombMarker;
+		bombWarning = GameObject.Find("bom_center_img");
 		
-		if(g1)
+		if(bombWarning)
 		{
-		g1.GetComponent<UnityEngine.UI.RawImage>().enabled = true;
+		bombWarning.GetComponent<UnityEngine.UI.RawImage>().enabled = true;
 		}
 		
-		gg = GameObject.Find("Bomb_Plane_circle");
-		if(gg)
+		bombMarker = GameObject.Find("Bomb_Plane_circle");
+		if(bombMarker)
 		{
-		gg.GetComponent<MeshRenderer>().enabled = true;
+		bombMarker.GetComponent<MeshRenderer>().enabled = true;
 		// set player position as per player which palyer want tired 
 		switch(PlayerPrefs.GetInt("city"))
 		{
 		case 1:
 		
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+				bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+				bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (73.28f, 46.7f,-14.75f);
+				bombMarker.transform.position = new Vector3 (73.28f, 46.7f,-14.75f);
 				
 			}
 
@@ -534,13 +534,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 2:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (33.09f, -23.32f,-13.77f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.32f,-13.77f);
 				
 			}
 			
@@ -550,13 +550,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 3:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+				bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+				bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (130.88f, -1.89f,12.32f);
+				bombMarker.transform.position = new Vector3 (130.88f, -1.89f,12.32f);
 				
 			}
 			
@@ -565,13 +565,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 			
 		case 4:
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (637.073f, 0.107f,-107.65f);
+				bombMarker.transform.position = new Vector3 (637.073f, 0.107f,-107.65f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+				bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+				bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				
 			}
 
@@ -580,13 +580,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 5:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+				bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+				bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (73.28f, 46.7f,-14.75f);
+				bombMarker.transform.position = new Vector3 (73.28f, 46.7f,-14.75f);
 				
 			}
 			
@@ -594,13 +594,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 6:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (33.09f, -23.32f,-13.77f);
+				bombMarker.transform.position = new Vector3 (33.09f, -23.32f,-13.77f);
 				
 			}
 			
@@ -610,13 +610,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 7:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+				bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+				bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (130.88f, -1.89f,12.32f);
+				bombMarker.transform.position = new Vector3 (130.88f, -1.89f,12.32f);
 				
 			}
 			
@@ -626,13 +626,13 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		case 8:
 			
 			if (PlayerPrefs.GetInt ("set_current_player_pos") == 1 ) {
-				gg.transform.position = new Vector3 (637.073f, 0.107f,-107.65f);
+				bombMarker.transform.position = new Vector3 (637.073f, 0.107f,-107.65f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-				gg.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+				bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				
 			} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-				gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+				bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				
 			}
 			
@@ -657,8 +657,8 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 		yield return new WaitForSeconds(2.0f);
 		
 		// Both objects must exist by now, since they were found above without a null check here.
-		gg.GetComponent<MeshRenderer>().enabled = false;
-		g1.GetComponent<UnityEngine.UI.RawImage>().enabled = false;
+		bombMarker.GetComponent<MeshRenderer>().enabled = false;
+		bombWarning.GetComponent<UnityEngine.UI.RawImage>().enabled = false;
 		
 		
 		StartCoroutine("Missile_Fire");
@@ -717,14 +717,14 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
 	IEnumerator Missile_Fire()
     	{
     //instantiate missile
-		GameObject Go = Instantiate(Resources.Load("bomb"), bomb_position.transform.position, bomb_position.transform.rotation) as GameObject;
-		GameObject gg;
-		gg = GameObject.Find("Bomb_Plane_circle");
+		GameObject bomb = Instantiate(Resources.Load("bomb"), bomb_position.transform.position, bomb_position.transform.rotation) as GameObject;
+		GameObject bombMarker;
+		bombMarker = GameObject.Find("Bomb_Plane_circle");
 		
 		// The bomb flies from its spawn point to the marker.
-		targetPosition = gg.transform.position+ new Vector3 (0, 0, 0);
+		targetPosition = bombMarker.transform.position;
 		// Calculate distance to target
-        float target_Distance = Vector3.Distance(Go.transform.position, targetPosition);
+        float target_Distance = Vector3.Distance(bomb.transform.position, targetPosition);
 		
         // Calculate the velocity needed to throw the object to the target at specified angle.
         float projectile_Velocity = target_Distance / (Mathf.Sin(2 * firingAngle * Mathf.Deg2Rad) / gravity);
@@ -737,14 +737,14 @@ public class FireAnemy_NOT_Target_AI : MonoBehaviour {
         float flightDuration = target_Distance / Vx;
         
         // Rotate projectile to face the target.
-        Go.transform.rotation = Quaternion.LookRotation(targetPosition - Go.transform.position);
+        bomb.transform.rotation = Quaternion.LookRotation(targetPosition - bomb.transform.position);
         float elapse_time = 0;
 
         while (elapse_time < flightDuration)
         {
            // Translate is in local space, so z moves along the facing set by LookRotation and y
            // carries the gravity term.
-           Go.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
+           bomb.transform.Translate(0, (Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
            
             elapse_time += Time.deltaTime;
            

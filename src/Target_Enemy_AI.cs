@@ -41,8 +41,8 @@ public class Target_Enemy_AI : MonoBehaviour
 		Terrorist = 0;
 		FireTime = 1;
 		// Integer Random.Range excludes the max, so the first magazine holds 1 to 6 shots.
-		int x = Random.Range (1, 7);
-		total_bullet  = x;
+		int rndBullet = Random.Range (1, 7);
+		total_bullet  = rndBullet;
 		RelodTime = 0;
 		// Slot n picks cover point n-1 and raises its "Who_am" flag; any who_am_i outside 1..21
 		// keeps RandomTarget at 0 and sets no flag.
@@ -206,8 +206,8 @@ public class Target_Enemy_AI : MonoBehaviour
 	void EnemyBullet()
 	{
 		// Reloaded magazines hold 1 to 8 shots (max exclusive).
-		int x = Random.Range (1, 9);
-		total_bullet  = x;
+		int rndBullet = Random.Range (1, 9);
+		total_bullet  = rndBullet;
 	}
 	IEnumerator Terrorist_Fire_Bullet()
 	{
@@ -298,86 +298,86 @@ public class Target_Enemy_AI : MonoBehaviour
 	{
 		// Counts bomb cycles across all enemies in a shared PlayerPrefs key.
 		PlayerPrefs.SetInt ("BombfireTime", PlayerPrefs.GetInt ("BombfireTime") + 1);
-		GameObject g1 = GameObject.Find ("bom_center_img");
-		if (g1) {
-			g1.GetComponent<RawImage> ().enabled = true;
+		GameObject bombWarning = GameObject.Find ("bom_center_img");
+		if (bombWarning) {
+			bombWarning.GetComponent<RawImage> ().enabled = true;
 		}
-		GameObject gg = GameObject.Find ("Bomb_Plane_circle");
-		if (gg) {
-			gg.GetComponent<MeshRenderer> ().enabled = true;
+		GameObject bombMarker = GameObject.Find ("Bomb_Plane_circle");
+		if (bombMarker) {
+			bombMarker.GetComponent<MeshRenderer> ().enabled = true;
 			// Cities 5 to 8 reuse the marker positions of cities 1 to 4. If set_current_player_pos
 			// is not 1 to 3, the marker keeps its previous position.
 			switch (PlayerPrefs.GetInt ("city")) {
 			case 1:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
 				}
 				break;
 			case 2:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}
 				break;
 			case 3:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
 				}
 				break;
 			case 4:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 				break;
 			case 5:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
+					bombMarker.transform.position = new Vector3 (71.82f, 46.7f, -3.68f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
+					bombMarker.transform.position = new Vector3 (72.22f, 46.7f, -9.42f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
+					bombMarker.transform.position = new Vector3 (73.28f, 46.7f, -14.75f);
 				}
 				break;
 			case 6:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.34f, -6.64f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.47f, -10.2f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
+					bombMarker.transform.position = new Vector3 (33.09f, -23.32f, -13.77f);
 				}
 				break;
 			case 7:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
+					bombMarker.transform.position = new Vector3 (130.82f, -1.89f, 1.48f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
+					bombMarker.transform.position = new Vector3 (130.41f, -1.89f, 7.23f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
+					bombMarker.transform.position = new Vector3 (130.88f, -1.89f, 12.32f);
 				}
 				break;
 			case 8:
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					gg.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (637.073f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					gg.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (641.22f, 0.107f, -107.65f);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					gg.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
+					bombMarker.transform.position = new Vector3 (645.54f, 0.107f, -107.65f);
 				}
 				break;
 			}
@@ -391,8 +391,8 @@ public class Target_Enemy_AI : MonoBehaviour
 		GetComponent<Animation> () ["throw"].speed = 1.5f;
 		yield return new WaitForSeconds (2f);
 		// gg and g1 are used here without the null checks made above.
-		gg.GetComponent<MeshRenderer> ().enabled = false ;
-		g1.GetComponent<RawImage> ().enabled = false ;
+		bombMarker.GetComponent<MeshRenderer> ().enabled = false ;
+		bombWarning.GetComponent<RawImage> ().enabled = false ;
 		StartCoroutine ("Missile_Fire");
 		yield return new WaitForSeconds (3f);
 		stop_firee = 0;
@@ -435,21 +435,21 @@ public class Target_Enemy_AI : MonoBehaviour
 	/// </summary>
 	IEnumerator Missile_Fire()
 	{
-		GameObject Go = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position, bomb_position.transform.rotation) as GameObject;
-		GameObject gg = GameObject.Find ("Bomb_Plane_circle");
-		targetPosition = gg.transform.position +new Vector3(0,0,0);
-		float target_Distance = Vector3.Distance (Go.transform.position, targetPosition);
+		GameObject bomb = Instantiate (Resources.Load ("bomb"), bomb_position.transform.position, bomb_position.transform.rotation) as GameObject;
+		GameObject bombMarker = GameObject.Find ("Bomb_Plane_circle");
+		targetPosition = bombMarker.transform.position;
+		float target_Distance = Vector3.Distance (bomb.transform.position, targetPosition);
 		float projectile_Velocity = target_Distance / (Mathf.Sin (2 * firingAngle * Mathf.Deg2Rad) / gravity);
 		float Vx = Mathf.Sqrt (projectile_Velocity) * Mathf.Cos (firingAngle * Mathf.Deg2Rad);
 		float Vy = Mathf.Sqrt (projectile_Velocity) * Mathf.Sin (firingAngle * Mathf.Deg2Rad);
 		float flightDuration = target_Distance / Vx;
-		Go.transform.rotation = Quaternion.LookRotation (targetPosition - Go.transform.position);
+		bomb.transform.rotation = Quaternion.LookRotation (targetPosition - bomb.transform.position);
 		float elapse_time = 0;
 
 		while (elapse_time < flightDuration) {
 			// Translate works in the bomb's local space, so the path follows the rotation set just
 			// above.
-			Go.transform.Translate (0,( Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
+			bomb.transform.Translate (0,( Vy - (gravity * elapse_time)) * Time.deltaTime, Vx * Time.deltaTime);
 			elapse_time += Time.deltaTime;
 			yield return null;
 		}

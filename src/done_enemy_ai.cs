@@ -40,8 +40,8 @@ public class done_enemy_ai : MonoBehaviour {
         Terrorist = 0;
         FireTime = 1;
 		// Random.Range with ints excludes the upper bound, so a burst holds 1 to 6 shots.
-		int n1=Random.Range(1,7);
-		total_bullet=n1;
+		int rndBullet=Random.Range(1,7);
+		total_bullet=rndBullet;
         RelodTime = 0;
         // Maps who_am_i 1..21 to index 0..20. Any other value leaves RandomTarget at 0, so the
         // soldier goes to ground_1.
@@ -192,8 +192,8 @@ public class done_enemy_ai : MonoBehaviour {
 		{
 			StartCoroutine ("provide_bullet");
 			RelodTime = 1;
-			int n1=Random.Range(1,7);
-			total_bullet=n1;
+			int rndBullet=Random.Range(1,7);
+			total_bullet=rndBullet;
 
 
 		}
@@ -285,14 +285,14 @@ public class done_enemy_ai : MonoBehaviour {
 	{
 		
 		// Shows the bomb warning image and the target ring.
-		GameObject uiim=GameObject.Find ("bom_center_img");
-		if (uiim) {
+		GameObject bombWarning=GameObject.Find ("bom_center_img");
+		if (bombWarning) {
 
-			uiim.GetComponent<UnityEngine.UI.RawImage> ().enabled = true; 
+			bombWarning.GetComponent<UnityEngine.UI.RawImage> ().enabled = true; 
 		}
-		GameObject obj3=GameObject.Find ("Bomb_Plane_circle");
-		if (obj3) {
-			obj3.GetComponent<MeshRenderer> ().enabled = true; 
+		GameObject bombMarker=GameObject.Find ("Bomb_Plane_circle");
+		if (bombMarker) {
+			bombMarker.GetComponent<MeshRenderer> ().enabled = true; 
 
 
 			// Places the ring by city and player slot. Cities 5 to 8 reuse the positions of cities
@@ -300,85 +300,85 @@ public class done_enemy_ai : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("city") == 1) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (71.82F, 46.7F, -3.68F);
+					bombMarker.transform.position = new Vector3 (71.82F, 46.7F, -3.68F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (72.22F, 46.7F, -9.42F);
+					bombMarker.transform.position = new Vector3 (72.22F, 46.7F, -9.42F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (73.28F, 46.7F, -14.75F);
+					bombMarker.transform.position = new Vector3 (73.28F, 46.7F, -14.75F);
 				}
 
 			} else if (PlayerPrefs.GetInt ("city") == 2) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (33.09F, -23.34F, -6.64F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.34F, -6.64F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (33.09F, -23.47F, -10.2F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.47F, -10.2F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (33.09F, -23.32F, -13.77F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.32F, -13.77F);
 				}
 
 
 			} else if (PlayerPrefs.GetInt ("city") == 3) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (130.82F, -1.89F, 1.48F);
+					bombMarker.transform.position = new Vector3 (130.82F, -1.89F, 1.48F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (130.41F, -1.89F, 7.23F);
+					bombMarker.transform.position = new Vector3 (130.41F, -1.89F, 7.23F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (130.88F, -1.89F, 12.32F);
+					bombMarker.transform.position = new Vector3 (130.88F, -1.89F, 12.32F);
 				}
 
 
 			} else if (PlayerPrefs.GetInt ("city") == 4) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (637.073F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (637.073F, 0.107F, -107.65F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (641.22F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (641.22F, 0.107F, -107.65F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (645.54F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (645.54F, 0.107F, -107.65F);
 				}
 
 			} else if (PlayerPrefs.GetInt ("city") == 5) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (71.82F, 46.7F, -3.68F);
+					bombMarker.transform.position = new Vector3 (71.82F, 46.7F, -3.68F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (72.22F, 46.7F, -9.42F);
+					bombMarker.transform.position = new Vector3 (72.22F, 46.7F, -9.42F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (73.28F, 46.7F, -14.75F);
+					bombMarker.transform.position = new Vector3 (73.28F, 46.7F, -14.75F);
 				}
 
 			} else if (PlayerPrefs.GetInt ("city") == 6) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (33.09F, -23.34F, -6.64F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.34F, -6.64F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (33.09F, -23.47F, -10.2F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.47F, -10.2F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (33.09F, -23.32F, -13.77F);
+					bombMarker.transform.position = new Vector3 (33.09F, -23.32F, -13.77F);
 				}
 
 
 			} else if (PlayerPrefs.GetInt ("city") == 7) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (130.82F, -1.89F, 1.48F);
+					bombMarker.transform.position = new Vector3 (130.82F, -1.89F, 1.48F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (130.41F, -1.89F, 7.23F);
+					bombMarker.transform.position = new Vector3 (130.41F, -1.89F, 7.23F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (130.88F, -1.89F, 12.32F);
+					bombMarker.transform.position = new Vector3 (130.88F, -1.89F, 12.32F);
 				}
 
 
 			} else if (PlayerPrefs.GetInt ("city") == 8) {
 
 				if (PlayerPrefs.GetInt ("set_current_player_pos") == 1) {
-					obj3.transform.position = new Vector3 (637.073F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (637.073F, 0.107F, -107.65F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 2) {
-					obj3.transform.position = new Vector3 (641.22F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (641.22F, 0.107F, -107.65F);
 				} else if (PlayerPrefs.GetInt ("set_current_player_pos") == 3) {
-					obj3.transform.position = new Vector3 (645.54F, 0.107F, -107.65F);
+					bombMarker.transform.position = new Vector3 (645.54F, 0.107F, -107.65F);
 				}
 
 			}
@@ -392,11 +392,11 @@ public class done_enemy_ai : MonoBehaviour {
 		GetComponent<Animation> ().Play ("throw");
 		GetComponent<Animation> ()["throw"].speed =1.5F;
 		yield return new WaitForSeconds (2F);
-		if (obj3) {
-			obj3.GetComponent<MeshRenderer> ().enabled = false; 
+		if (bombMarker) {
+			bombMarker.GetComponent<MeshRenderer> ().enabled = false; 
 		}
-		if (uiim) {
-			uiim.GetComponent<UnityEngine.UI.RawImage> ().enabled = false; 
+		if (bombWarning) {
+			bombWarning.GetComponent<UnityEngine.UI.RawImage> ().enabled = false; 
 		}
 		yield return new WaitForSeconds (2F);
 		// Reopens firing 4 s after the throw starts.

@@ -23,10 +23,10 @@ public class Bullet : MonoBehaviour {
 		}
 	}	
 	IEnumerator D_fire () {
-		GameObject tt = Instantiate(Bulllet,transform.position,transform.rotation)as GameObject;
+		GameObject bullet = Instantiate(Bulllet,transform.position,transform.rotation)as GameObject;
 		drone.transform.LookAt(PlayerPos.transform);
-		tt.transform.LookAt(PlayerPos.transform);
-		tt.GetComponent<Rigidbody>().AddForce(tt.transform.forward*10);  
+		bullet.transform.LookAt(PlayerPos.transform);
+		bullet.GetComponent<Rigidbody>().AddForce(bullet.transform.forward*10);  
 		FireTime=1;
 		yield return new WaitForSeconds (0.1f);
 		FireTime=0;

@@ -26,11 +26,11 @@ public class CarBlast : MonoBehaviour
         else
         {
             Blast = 0;
-            GameObject sun ;
-            sun = GameObject.Find("SOUND");
-            if (sun)
+            GameObject sound ;
+            sound = GameObject.Find("SOUND");
+            if (sound)
             {
-                sun.GetComponent<SoundManager>().Blast_Sound();
+                sound.GetComponent<SoundManager>().Blast_Sound();
             }
            
                 // The zero-second wait defers destruction to the next frame, so the instantiate

@@ -15,9 +15,9 @@ public class Destroybullet : MonoBehaviour {
 		if(Col.gameObject.tag=="myplayer" ){
 			Instantiate(Resources.Load("blood_aa"),transform.position,transform.rotation);
 			Destroy(gameObject);
-        	GameObject person = GameObject.Find("MainPlayer");
-			playerhealth healt1  = person.GetComponent<playerhealth>();
-			healt1.ApplyDamage(0.1f);
+        	GameObject mainPlayer = GameObject.Find("MainPlayer");
+			playerhealth health  = mainPlayer.GetComponent<playerhealth>();
+			health.ApplyDamage(0.1f);
 		}
 
 		else if(Col.gameObject.tag=="Untagged"){

@@ -52,10 +52,10 @@ public class DroneMove : MonoBehaviour
 
 	void GetSteer()
 	{
-		// Plain distance, not squared, despite the name; distance is the arrival radius.
-		float SqrDistance = Vector3.Distance(transform.position, path[curentObj].position);
+		// distance is the arrival radius.
+		float waypointDistance = Vector3.Distance(transform.position, path[curentObj].position);
 		
-		if (SqrDistance < distance)
+		if (waypointDistance < distance)
 		{
 			curentObj++;
 		}
@@ -80,13 +80,12 @@ public class DroneMove : MonoBehaviour
 
 		if (death)
 		{
-			GameObject m = GameObject.Find ("MainCamera");			
 			if(distance > 10)
 			{
-				Transform T = transform.FindChild ("Trigger");
-				if (T) 
+				Transform trigger = transform.FindChild ("Trigger");
+				if (trigger) 
 				{
-					T.gameObject.SetActive(true);
+					trigger.gameObject.SetActive(true);
 				}
 				Walk = true;
 				Reset = true;

@@ -23,7 +23,7 @@ namespace JalrolixPoolingSystem
 			Transform item = pool.Find(t => !t.gameObject.activeSelf);
 			if (item == null)
 			{
-				item = (Transform)Object.Instantiate(prefab, position, rotation);
+				item = Object.Instantiate(prefab, position, rotation);
 				pool.Add(item);
 			}
 			item.position = position;

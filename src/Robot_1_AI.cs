@@ -455,8 +455,8 @@ public class Robot_1_AI : MonoBehaviour {
 			{
 				go1.GetComponent<SoundManager>().MissileFireSound_Play();
 			}
-			GameObject bullet_pt = Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bullet_Pos.transform.position, Terrorist_Bullet_Pos.transform.rotation) as GameObject;
-			GameObject bullet_pt2 = Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bullet_Pos2.transform.position, Terrorist_Bullet_Pos2.transform.rotation) as GameObject;
+			Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bullet_Pos.transform.position, Terrorist_Bullet_Pos.transform.rotation);
+			Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bullet_Pos2.transform.position, Terrorist_Bullet_Pos2.transform.rotation);
 	}
 	
 	

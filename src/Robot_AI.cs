@@ -340,21 +340,21 @@ public class Robot_AI : MonoBehaviour {
 			{
 				go.GetComponent<SoundManager>().MissileFireSound_Play();
 			}
-			GameObject bullet_pt = Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation) as GameObject;
+			Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation);
 			
 			yield return new WaitForSeconds(0.2f);
 			if (go)
 			{
 				go.GetComponent<SoundManager>().MissileFireSound_Play();
 			}
-			GameObject bullet_pt2 = Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation) as GameObject;
+			Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation);
 			
 			yield return new WaitForSeconds(0.2f);
 			if (go)
 			{
 				go.GetComponent<SoundManager>().MissileFireSound_Play();
 			}
-			GameObject bullet_pt3 = Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation) as GameObject;
+			Instantiate(Resources.Load("RPG_Missile"), Terrorist_Bomb_Pos.transform.position, Terrorist_Bomb_Pos.transform.rotation);
 	}
 	
 	

@@ -1,10 +1,6 @@
 using UnityEngine;
 
 public class bomb_scop_rotate : MonoBehaviour {
-	public bomb_scop_rotate()
-	{
-	}
-
 	// Use this for initialization
 	void Start () {
 

@@ -296,7 +296,7 @@ public class boss_3 : MonoBehaviour {
 	/// </summary>
 	public void replace_death_zb()
 	{
-		GameObject game = Instantiate (deadreplace, transform.position, transform.rotation);
+		Instantiate (deadreplace, transform.position, transform.rotation);
 		
 		GameObject go = GameObject.Find("SOUND");
 		if (go)

@@ -32,9 +32,9 @@ public class dabaaa : MonoBehaviour
 
 			Blast = 0;
 
-			GameObject DD = GameObject.Find("SOUND");
-			if(DD){
-				DD.GetComponent<SoundManager>().Blast_Sound();
+			GameObject sound = GameObject.Find("SOUND");
+			if(sound){
+				sound.GetComponent<SoundManager>().Blast_Sound();
 			}
 
 			StartCoroutine("dabaa_deatroy");

@@ -14,11 +14,11 @@ public class death_sc_NotFire : MonoBehaviour {
 			go.GetComponent<SoundManager>().EnemyDeath_Sound_Play();
 		}
 		StartCoroutine ("terrorist_death");
-		int x ;
+		int deathClip ;
 		// Random.Range(1, 5) yields 1 to 4, one per death clip.
-		x = Random.Range (1, 5);
-		Debug.Log (x);
-		switch(x)
+		deathClip = Random.Range (1, 5);
+		Debug.Log (deathClip);
+		switch(deathClip)
 		{
 		case 1:GetComponent<Animation>().Play("death");break;
 		case 2:GetComponent<Animation>().Play("death_2");break;

@@ -55,7 +55,7 @@ public class health_idel : MonoBehaviour {
     public void replace_death_zb()
     {
 
-        GameObject son = Instantiate(deadreplace, transform.position, transform.rotation);
+        Instantiate(deadreplace, transform.position, transform.rotation);
 
     }
 }

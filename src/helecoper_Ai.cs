@@ -54,20 +54,20 @@ public class helecoper_Ai : MonoBehaviour
 		}
 		// Health scales with the level in steps of 1000. A level outside 1 to 80, or 21 to 30
 		// which falls in the 5000 band, keeps the Inspector value.
-		int lvvl = PlayerPrefs.GetInt ("CurrentLevel");
-		if (lvvl >= 1 && lvvl <=10) {
+		int Current_Level = PlayerPrefs.GetInt ("CurrentLevel");
+		if (Current_Level >= 1 && Current_Level <=10) {
 			health1 = 4000F;
-		} else if(lvvl >= 11 && lvvl <= 30) {
+		} else if(Current_Level >= 11 && Current_Level <= 30) {
 			health1 = 5000F;
-		} else if (lvvl >= 31 && lvvl <=40) {
+		} else if (Current_Level >= 31 && Current_Level <=40) {
 			health1 = 6000F;
-		} else if (lvvl >= 41 && lvvl <=50) {
+		} else if (Current_Level >= 41 && Current_Level <=50) {
 			health1 = 7000F;
-		} else if (lvvl >= 51 && lvvl <=60) {
+		} else if (Current_Level >= 51 && Current_Level <=60) {
 			health1 = 8000F;
-		} else if (lvvl >= 61 && lvvl <=70) {
+		} else if (Current_Level >= 61 && Current_Level <=70) {
 			health1 = 9000F;
-		} else if (lvvl >= 71 && lvvl <=80) {
+		} else if (Current_Level >= 71 && Current_Level <=80) {
 			health1 = 10000F;
 		}
         // Saved so the health bar can work out its fraction.
@@ -183,8 +183,8 @@ public class helecoper_Ai : MonoBehaviour
 
 		if (dmg == 1 && health1 <= 0) {
 			dmg=0;
-			GameObject bullet_pt=Instantiate(Resources.Load("halicopter_Blast"),transform.position,transform.rotation) as GameObject;
-			GameObject bullet_pt2=Instantiate(Resources.Load("Bomb_Blast"),transform.position,transform.rotation) as GameObject;
+			Instantiate(Resources.Load("halicopter_Blast"),transform.position,transform.rotation);
+			Instantiate(Resources.Load("Bomb_Blast"),transform.position,transform.rotation);
 			// Destroy is deferred to the end of the frame, so the lines after it still run.
 			Destroy (gameObject);
             Board_sc.totalkilled++;
@@ -215,8 +215,8 @@ public class helecoper_Ai : MonoBehaviour
 
 			obj.GetComponent<SoundManager> ().MissileFireSound_Play ();
 		}
-		GameObject bullet_pt=Instantiate(Resources.Load("RPG_Missile"),red_p_1.transform.position,red_p_1.transform.rotation) as GameObject;
-		GameObject bullet_pt2=Instantiate(Resources.Load("RPG_Missile"),red_p_2.transform.position,red_p_2.transform.rotation) as GameObject;
+		Instantiate(Resources.Load("RPG_Missile"),red_p_1.transform.position,red_p_1.transform.rotation);
+		Instantiate(Resources.Load("RPG_Missile"),red_p_2.transform.position,red_p_2.transform.rotation);
 		yield return new WaitForSeconds(5F);
 		check_boss_fire = false;
 		StartCoroutine("boss_fire_time");

@@ -66,17 +66,17 @@ public class hostage_Ai : MonoBehaviour
 		Agnt.speed = 0;
 		GetComponent<Animation>().Play("death");
 
-		GameObject pdip = GameObject.Find("hostage-kill-img");
-		if(pdip){
-			pdip.GetComponent<RawImage>().enabled = true;
+		GameObject killImage = GameObject.Find("hostage-kill-img");
+		if(killImage){
+			killImage.GetComponent<RawImage>().enabled = true;
 		}
 
 		// At 0.5 scale, the 1.5 s wait lasts about 3 real seconds.
 		Time.timeScale = 0.5f;
 		yield return new WaitForSeconds(1.5f);
 
-		if(pdip){
-			pdip.GetComponent<RawImage>().enabled = false;
+		if(killImage){
+			killImage.GetComponent<RawImage>().enabled = false;
 		}
 
 		// Time scale is set to 1 whatever it was before this coroutine started.

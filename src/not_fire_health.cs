@@ -42,7 +42,7 @@ public class not_fire_health : MonoBehaviour {
     public void replace_death_zb()
     {
 
-        GameObject son = Instantiate(deadreplace, transform.position, transform.rotation);
+        Instantiate(deadreplace, transform.position, transform.rotation);
 
     }
 }

@@ -477,9 +477,9 @@ public class spawn_enemy : MonoBehaviour
                     // This level needs 5 kills rather than 1. The kill target matches the five
                     // points enabled on the next lines (0 to 4). LEVEL_59 flashes index 5.
                     Board_sc.remainkilled = 5;
-                    for (int i2 = 0; i2 <= 4; i2++)
+                    for (int i = 0; i <= 4; i++)
                     {
-                        subpoint_9[i2].SetActive(true);
+                        subpoint_9[i].SetActive(true);
                     }
                     StartCoroutine("LEVEL_59");
                     break;
@@ -506,9 +506,9 @@ public class spawn_enemy : MonoBehaviour
                 case 61:
                     Board_sc.remainkilled = 1;
                     // Enables 0 to 5. LEVEL_61 toggles index 6.
-                    for (int num = 0; num <= 5; num++)
+                    for (int i = 0; i <= 5; i++)
                     {
-                        subpoint_1[num].SetActive(true);
+                        subpoint_1[i].SetActive(true);
                     }
                     StartCoroutine("LEVEL_61");
                     break;
@@ -547,9 +547,9 @@ public class spawn_enemy : MonoBehaviour
                     Board_sc.remainkilled = 1;
                     // Enables 0 to 7. LEVEL_68 toggles index 8, so subpoint_8 needs at least 9
                     // elements.
-                    for (int num2 = 0; num2 <= 7; num2++)
+                    for (int i = 0; i <= 7; i++)
                     {
-                        subpoint_8[num2].SetActive(true);
+                        subpoint_8[i].SetActive(true);
                     }
                     StartCoroutine("LEVEL_68");
                     break;
@@ -581,9 +581,9 @@ public class spawn_enemy : MonoBehaviour
                 case 71:
                     Board_sc.remainkilled = 1;
                     // Enables 0 to 9. LEVEL_71 toggles index 10.
-                    for (int num3 = 0; num3 <= 9; num3++)
+                    for (int i = 0; i <= 9; i++)
                     {
-                        subpoint_1[num3].SetActive(true);
+                        subpoint_1[i].SetActive(true);
                     }
                     StartCoroutine("LEVEL_71");
                     break;
@@ -605,10 +605,10 @@ public class spawn_enemy : MonoBehaviour
 
                 case 75:
                     Board_sc.remainkilled = 1;
-                    for (int num4 = 0; num4 <= 5; num4++)
+                    for (int i = 0; i <= 5; i++)
                     {
                         // Enables 0 to 5. LEVEL_75 toggles index 6.
-                        subpoint_5[num4].SetActive(true);
+                        subpoint_5[i].SetActive(true);
                     }
                     StartCoroutine("LEVEL_75");
                     break;

@@ -301,24 +301,24 @@ public class Achivement_Cal : MonoBehaviour {
 		
 		// Format "0" rounds to a whole number, so a bar at 0.95 of a goal of 10 shows "10/10"
 		// before the button unlocks.
-		Daily_BarTEXT[0].text = string.Empty + T1.ToString("0")+ "/1";
-		Daily_BarTEXT[1].text = string.Empty + T2.ToString("0")+ "/60";
-		Daily_BarTEXT[2].text = string.Empty + T3.ToString("0")+ "/10";
-		Daily_BarTEXT[3].text = string.Empty + T4.ToString("0")+ "/2";
-		Daily_BarTEXT[4].text = string.Empty + T5.ToString("0")+ "/1";
+		Daily_BarTEXT[0].text = T1.ToString("0")+ "/1";
+		Daily_BarTEXT[1].text = T2.ToString("0")+ "/60";
+		Daily_BarTEXT[2].text = T3.ToString("0")+ "/10";
+		Daily_BarTEXT[3].text = T4.ToString("0")+ "/2";
+		Daily_BarTEXT[4].text = T5.ToString("0")+ "/1";
 		
-		Daily_BarTEXT[5].text = string.Empty + T6.ToString("0")+ "/10";
-		Daily_BarTEXT[6].text = string.Empty + T7.ToString("0")+"/1";
-		Daily_BarTEXT[7].text = string.Empty + T8.ToString("0")+"/100";
-		Daily_BarTEXT[8].text = string.Empty + T9.ToString("0")+"/25";
-		Daily_BarTEXT[9].text = string.Empty + T10.ToString("0")+"/20";
+		Daily_BarTEXT[5].text = T6.ToString("0")+ "/10";
+		Daily_BarTEXT[6].text = T7.ToString("0")+"/1";
+		Daily_BarTEXT[7].text = T8.ToString("0")+"/100";
+		Daily_BarTEXT[8].text = T9.ToString("0")+"/25";
+		Daily_BarTEXT[9].text = T10.ToString("0")+"/20";
 		
-		Daily_BarTEXT[10].text = string.Empty + T11.ToString("0")+"/5";
-		Daily_BarTEXT[11].text = string.Empty + T12.ToString("0")+"/7";
-		Daily_BarTEXT[12].text = string.Empty + T13.ToString("0")+"/1";
-		Daily_BarTEXT[13].text = string.Empty + T14.ToString("0")+"/1";
-		Daily_BarTEXT[14].text = string.Empty + T15.ToString("0")+"/25";
-		Daily_BarTEXT[15].text = string.Empty + T16.ToString("0")+"/50";
+		Daily_BarTEXT[10].text = T11.ToString("0")+"/5";
+		Daily_BarTEXT[11].text = T12.ToString("0")+"/7";
+		Daily_BarTEXT[12].text = T13.ToString("0")+"/1";
+		Daily_BarTEXT[13].text = T14.ToString("0")+"/1";
+		Daily_BarTEXT[14].text = T15.ToString("0")+"/25";
+		Daily_BarTEXT[15].text = T16.ToString("0")+"/50";
 		
 		// Claimed slots stay locked and show the finished image. Unclaimed slots unlock only when
 		// the bar reads exactly 1. Unity clamping makes any overshoot read as 1, so a counter past
@@ -450,10 +450,10 @@ public class Achivement_Cal : MonoBehaviour {
 	/// still goes through without sound.
 	/// </summary>
 	public void BTNSound() {
-		GameObject SoundManager1 = GameObject.Find ("SOUND");
+		GameObject sound = GameObject.Find ("SOUND");
 		// Unity's bool conversion on GameObject is false both for null and for a destroyed object.
-		if(SoundManager1){
-			SoundManager1.GetComponent<SoundManager>().BTN_Click_Partical();
+		if(sound){
+			sound.GetComponent<SoundManager>().BTN_Click_Partical();
 		}
 	}
 

@@ -54,10 +54,10 @@ public class ChooseGun : MonoBehaviour
     public GameObject[] MainBTNSeleted;
     public static int MAIN_IDNEX = 1;
 
-    private int III = 0;
+    private int AllItemHidden = 0;
     public static int ITEM_IDNEX = 0;
 
-    private int MMM = 0;
+    private int AllGunHidden = 0;
 
     public GameObject[] AllGun;
     public GameObject[] GunSeleted;
@@ -268,29 +268,29 @@ public class ChooseGun : MonoBehaviour
 
                 // GunSale_Click codes map to guns: 1→5, 2→14, 3→15, 4→7, 5→10. The category call
                 // runs first because it overwrites GUN_IDNEX.
-                int k=PlayerPrefs.GetInt("GunSale_Click");
-                if( k==1)
+                int saleGun=PlayerPrefs.GetInt("GunSale_Click");
+                if( saleGun==1)
                 {
                     RifelBT();
                     GUN_IDNEX=5;
                 }
-                else if(k==2)
+                else if(saleGun==2)
                 {
                     
                     SnpBT();
                     GUN_IDNEX=14;
                 }
-                else if(k==3)
+                else if(saleGun==3)
                 {
                     SnpBT();
                     GUN_IDNEX=15;
                 }
-                else if(k==4)
+                else if(saleGun==4)
                 {
                     RifelBT();
                     GUN_IDNEX=7;
                 }
-                else if(k==5)
+                else if(saleGun==5)
                 {
                     SGBT();
                     GUN_IDNEX=10;
@@ -617,15 +617,15 @@ public class ChooseGun : MonoBehaviour
                 }
                 GunSeleted[GUN_IDNEX - 1].SetActive(true);
             }
-            MMM = 0;
+            AllGunHidden = 0;
         }
-        else if (MMM == 0)
+        else if (AllGunHidden == 0)
         {
             for (int i = 0; i < AllGun.Length; i++)
             {
                 AllGun[i].SetActive(false);
             }
-            MMM = 1;
+            AllGunHidden = 1;
         }
         if (UpgradeItemIndex > 0)
         {
@@ -657,15 +657,15 @@ public class ChooseGun : MonoBehaviour
                 }
                 ItemSeleted[ITEM_IDNEX - 1].SetActive(true);
             }
-            III = 0;
+            AllItemHidden = 0;
         }
-        else if (III == 0)
+        else if (AllItemHidden == 0)
         {
             for (int i = 0; i < AllItem.Length; i++)
             {
                 AllItem[i].SetActive(false);
             }
-            III = 1;
+            AllItemHidden = 1;
         }
 
         if (MAIN_IDNEX > 0)
@@ -685,35 +685,35 @@ public class ChooseGun : MonoBehaviour
     {
         string Get_GunStability_SLOT = "GUN_" + GUN_IDNEX + "_STABILITY_SLOT";
 
-        float N1 = PlayerPrefs.GetInt(Get_GunStability_SLOT);
+        float GotStabilitySlot = PlayerPrefs.GetInt(Get_GunStability_SLOT);
         // Each upgrade slot maps to a quarter bar: slot 2 fills 0.5 and slot 4 fills 1.
-        PowerBar1 = (N1 * 0.25f);
+        PowerBar1 = (GotStabilitySlot * 0.25f);
 
 
-        string STABILITY_BYTE = "GUN_" + (GUN_IDNEX) + "_DAMAGE_SLOT";
+        string Get_GunDamage_SLOT = "GUN_" + (GUN_IDNEX) + "_DAMAGE_SLOT";
 
-        float GotA2 = PlayerPrefs.GetInt(STABILITY_BYTE);
-        PowerBar2 = (GotA2 * 0.25f);
+        float GotDamageSlot = PlayerPrefs.GetInt(Get_GunDamage_SLOT);
+        PowerBar2 = (GotDamageSlot * 0.25f);
 
-        string SOpce3 = "GUN_" + (GUN_IDNEX) + "_FIRERATE_SLOT";
+        string Get_GunFirerate_SLOT = "GUN_" + (GUN_IDNEX) + "_FIRERATE_SLOT";
 
-        float GotA3 = PlayerPrefs.GetInt(SOpce3);
-        PowerBar3 = (GotA3 * 0.25f);
+        float GotFirerateSlot = PlayerPrefs.GetInt(Get_GunFirerate_SLOT);
+        PowerBar3 = (GotFirerateSlot * 0.25f);
 
-        string GUN4 = "GUN_" + (GUN_IDNEX) + "_ZOOM_SLOT";
+        string Get_GunZoom_SLOT = "GUN_" + (GUN_IDNEX) + "_ZOOM_SLOT";
 
-        float GotA4 = PlayerPrefs.GetInt(GUN4);
-        PowerBar4 = (GotA4 * 0.25f);
+        float GotZoomSlot = PlayerPrefs.GetInt(Get_GunZoom_SLOT);
+        PowerBar4 = (GotZoomSlot * 0.25f);
 
-        string RE5 = "GUN_" + (GUN_IDNEX) + "_RELOAD_SLOT";
+        string Get_GunReload_SLOT = "GUN_" + (GUN_IDNEX) + "_RELOAD_SLOT";
 
-        float GotA5 = PlayerPrefs.GetInt(RE5);
-        PowerBar5 = (GotA5 * 0.25f);
+        float GotReloadSlot = PlayerPrefs.GetInt(Get_GunReload_SLOT);
+        PowerBar5 = (GotReloadSlot * 0.25f);
 
-        string GUN6 = "GUN_" + (GUN_IDNEX) + "_CLIP_SLOT";
+        string Get_GunClip_SLOT = "GUN_" + (GUN_IDNEX) + "_CLIP_SLOT";
 
-        float GotA6 = PlayerPrefs.GetInt(GUN6);
-        PowerBar6 = (GotA6 * 0.25f);
+        float GotClipSlot = PlayerPrefs.GetInt(Get_GunClip_SLOT);
+        PowerBar6 = (GotClipSlot * 0.25f);
 
         //---------------------------------------------------//
 
@@ -2159,23 +2159,23 @@ public class ChooseGun : MonoBehaviour
         CoinPrize = 0;
         GemsPrize = 0;
         UpgradeBTN_True();
-        string STABILITY_BYTE = "GUN_" + (GUN_IDNEX) + "_DAMAGE_SLOT";
-        string STABILITY = "GUN_" + (GUN_IDNEX) + "_DAMAGE";
-        string Get_MAxSTABILITY = "GUN_" + (GUN_IDNEX) + "_DAMAGE_MAX";
-        float GotMAxStability = PlayerPrefs.GetFloat(Get_MAxSTABILITY);
-        if (PlayerPrefs.GetInt(STABILITY_BYTE) == 0)
+        string DAMAGE_SLOT = "GUN_" + (GUN_IDNEX) + "_DAMAGE_SLOT";
+        string DAMAGE = "GUN_" + (GUN_IDNEX) + "_DAMAGE";
+        string Get_MAxDAMAGE = "GUN_" + (GUN_IDNEX) + "_DAMAGE_MAX";
+        float GotMAxDAMAGE = PlayerPrefs.GetFloat(Get_MAxDAMAGE);
+        if (PlayerPrefs.GetInt(DAMAGE_SLOT) == 0)
         {
             CoinPrize = CoinPrize + 202;
         }
-        else if (PlayerPrefs.GetInt(STABILITY_BYTE) == 1)
+        else if (PlayerPrefs.GetInt(DAMAGE_SLOT) == 1)
         {
             CoinPrize = CoinPrize + 264;
         }
-        else if (PlayerPrefs.GetInt(STABILITY_BYTE) == 2)
+        else if (PlayerPrefs.GetInt(DAMAGE_SLOT) == 2)
         {
             CoinPrize = CoinPrize + 326;
         }
-        else if (PlayerPrefs.GetInt(STABILITY_BYTE) == 3)
+        else if (PlayerPrefs.GetInt(DAMAGE_SLOT) == 3)
         {
             CoinPrize = CoinPrize + 408;
         }
@@ -2306,25 +2306,25 @@ public class ChooseGun : MonoBehaviour
         GemsPrize = 0;
         int COUNTER = 0, L1 = 0, L2 = 0;
         UpgradeBTN_True();
-        string SL1 = "GUN_" + (GUN_IDNEX) + "_FIRERATE_SLOT";
-        string F1 = "GUN_" + (GUN_IDNEX) + "_FIRERATE";
+        string FIRERATE_SLOT = "GUN_" + (GUN_IDNEX) + "_FIRERATE_SLOT";
+        string FIRERATE = "GUN_" + (GUN_IDNEX) + "_FIRERATE";
 
-        if (PlayerPrefs.GetInt(SL1) == 0)
+        if (PlayerPrefs.GetInt(FIRERATE_SLOT) == 0)
         {
             CoinPrize = CoinPrize + 90;
             L1 = 0;
         }
-        else if (PlayerPrefs.GetInt(SL1) == 1)
+        else if (PlayerPrefs.GetInt(FIRERATE_SLOT) == 1)
         {
             CoinPrize = CoinPrize + 112;
             L1 = 1;
         }
-        else if (PlayerPrefs.GetInt(SL1) == 2)
+        else if (PlayerPrefs.GetInt(FIRERATE_SLOT) == 2)
         {
             CoinPrize = CoinPrize + 134;
             L1 = 2;
         }
-        else if (PlayerPrefs.GetInt(SL1) == 3)
+        else if (PlayerPrefs.GetInt(FIRERATE_SLOT) == 3)
         {
             CoinPrize = CoinPrize + 156;
             L1 = 3;
@@ -3071,8 +3071,8 @@ public class ChooseGun : MonoBehaviour
             }
             // The buy/upgrade/equip state follows the per-gun ZF3D_GUN_n_BUY key, checked every
             // frame while the gun display is shown.
-            string BYUORNIT = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
-            if (PlayerPrefs.GetInt(BYUORNIT) == 1)
+            string GUN_BUY = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
+            if (PlayerPrefs.GetInt(GUN_BUY) == 1)
             {
                 BuyBTMoney.enabled = false;
                 BuyBTGold.enabled = false;
@@ -3147,10 +3147,10 @@ public class ChooseGun : MonoBehaviour
             GameObject OBJT = (GameObject)Instantiate(Resources.Load("Ring1"), new Vector3(0, 2f, 10.0f), Quaternion.Euler(270, 0, 0));
             Destroy(OBJT, 3.0f);
             PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY") - Weapon_Prize_Coin[GUN_IDNEX - 1]);
-            string BYU = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
+            string GUN_BUY = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
             // The _BUY flag, set to 1, is what CheckWeaponBuyOrNot reads to swap the buy buttons
             // for upgrade and equip.
-            PlayerPrefs.SetInt(BYU, 1);
+            PlayerPrefs.SetInt(GUN_BUY, 1);
             PlayerPrefs.SetInt("AHI_Buy5Weapon", PlayerPrefs.GetInt("AHI_Buy5Weapon") + 1);
         }
         else
@@ -3170,8 +3170,8 @@ public class ChooseGun : MonoBehaviour
             GameObject OBJT = (GameObject)Instantiate(Resources.Load("Ring1"), new Vector3(0, 2f, 10.0f), Quaternion.Euler(270, 0, 0));
             Destroy(OBJT, 3.0f);
             PlayerPrefs.SetInt("ELITE_GOLD", PlayerPrefs.GetInt("ELITE_GOLD") - Weapon_Prize_Gems[GUN_IDNEX - 1]);
-            string BYUN = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
-            PlayerPrefs.SetInt(BYUN, 1);
+            string GUN_BUY = "ZF3D_GUN_" + GUN_IDNEX + "_BUY";
+            PlayerPrefs.SetInt(GUN_BUY, 1);
             PlayerPrefs.SetInt("AHI_Buy5Weapon", PlayerPrefs.GetInt("AHI_Buy5Weapon") + 1);
         }
         else

@@ -147,12 +147,12 @@ public class Daily_Challanges : MonoBehaviour {
 		float b5 = Daily_FillBar[4].fillAmount * 20;
 		float b6 = Daily_FillBar[5].fillAmount * 6;
 
-		Daily_BarTEXT[0].text = (string.Empty) + b1.ToString("0") + "/1";
-		Daily_BarTEXT[1].text = (string.Empty) + b2.ToString("0") + "/3";
-		Daily_BarTEXT[2].text = (string.Empty) + b3.ToString("0") + "/3";
-		Daily_BarTEXT[3].text = (string.Empty) + b4.ToString("0") + "/20";
-		Daily_BarTEXT[4].text = (string.Empty) + b5.ToString("0") + "/20";
-		Daily_BarTEXT[5].text = (string.Empty) + b6.ToString("0") + "/6";
+		Daily_BarTEXT[0].text = b1.ToString("0") + "/1";
+		Daily_BarTEXT[1].text = b2.ToString("0") + "/3";
+		Daily_BarTEXT[2].text = b3.ToString("0") + "/3";
+		Daily_BarTEXT[3].text = b4.ToString("0") + "/20";
+		Daily_BarTEXT[4].text = b5.ToString("0") + "/20";
+		Daily_BarTEXT[5].text = b6.ToString("0") + "/6";
 
 		for(int i=0;i<Daily_FillBar.Length;i++)
 		{

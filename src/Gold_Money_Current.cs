@@ -16,8 +16,8 @@ public class Gold_Money_Current : MonoBehaviour
 	
 	 {
 	 // Read from PlayerPrefs every frame so changes made anywhere show without a refresh call.
-	 TotalMoneyTXT.text = string.Concat("" + (PlayerPrefs.GetInt("ELITE_MONEY")));
-	 TotalGoldTXT.text = string.Concat("" + (PlayerPrefs.GetInt("ELITE_GOLD")));
+	 TotalMoneyTXT.text = "" + PlayerPrefs.GetInt("ELITE_MONEY");
+	 TotalGoldTXT.text = "" + PlayerPrefs.GetInt("ELITE_GOLD");
 	 
 	 }
 }

@@ -16,7 +16,7 @@ public class GunSale_Alert : MonoBehaviour {
 	public Texture IMG_5;
 	
 	public RawImage BG;
-	private int i;
+	private int saleGun;
 	
 	// Use this for initialization
 	void Start () {
@@ -25,17 +25,17 @@ public class GunSale_Alert : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		i = PlayerPrefs.GetInt ("GunSale_Click");
+		saleGun = PlayerPrefs.GetInt ("GunSale_Click");
 		
-		if (i == 1) {
+		if (saleGun == 1) {
 			BG.GetComponent<RawImage> ().texture = IMG_1;
-		} else if (i == 2) {
+		} else if (saleGun == 2) {
 			BG.GetComponent<RawImage> ().texture = IMG_2;
-		} else if (i == 3) {
+		} else if (saleGun == 3) {
 			BG.GetComponent<RawImage> ().texture = IMG_3;
-		} else if (i == 4) {
+		} else if (saleGun == 4) {
 			BG.GetComponent<RawImage> ().texture = IMG_4;
-		} else if (i == 5) {
+		} else if (saleGun == 5) {
 			BG.GetComponent<RawImage> ().texture = IMG_5;
 		}
 	}

@@ -34,52 +34,52 @@ public class LevelPowerNeeded : MonoBehaviour {
     void Start()
     {
         // A missing key reads as 0, which falls through every branch below.
-        int Cpl = PlayerPrefs.GetInt("CurrentLevel");
+        int Current_Level = PlayerPrefs.GetInt("CurrentLevel");
         // Brackets are inclusive and contiguous: 1–10, 11–20, and so on up to 71–80. Each bracket
         // has its own rifle and sniper base; for example, levels 21–30 give 500 and 610.
-        if( Cpl >=1 && Cpl <= 10)
+        if( Current_Level >=1 && Current_Level <= 10)
         {
             Rifel_PWR = 100;
             Sniper_PWR = 120;
         }
 
-        else if (Cpl >= 11 && Cpl <= 20)
+        else if (Current_Level >= 11 && Current_Level <= 20)
         {
             Rifel_PWR = 250;
             Sniper_PWR = 300;
         }
 
-        else if (Cpl >= 21 && Cpl <= 30)
+        else if (Current_Level >= 21 && Current_Level <= 30)
         {
             Rifel_PWR = 500;
             Sniper_PWR = 610;
         }
 
-        else if (Cpl >= 31 && Cpl <= 40)
+        else if (Current_Level >= 31 && Current_Level <= 40)
         {
             Rifel_PWR = 850;
             Sniper_PWR = 960;
         }
 
-        else if (Cpl >= 41 && Cpl <= 50)
+        else if (Current_Level >= 41 && Current_Level <= 50)
         {
             Rifel_PWR = 1200;
             Sniper_PWR = 1280;
         }
 
-        else if (Cpl >= 51 && Cpl <= 60)
+        else if (Current_Level >= 51 && Current_Level <= 60)
         {
             Rifel_PWR = 1500;
             Sniper_PWR = 1550;
         }
 
-        else if (Cpl >= 61 && Cpl <= 70)
+        else if (Current_Level >= 61 && Current_Level <= 70)
         {
             Rifel_PWR = 2200;
             Sniper_PWR = 2350;
         }
 
-        else if (Cpl >= 71 && Cpl <= 80)
+        else if (Current_Level >= 71 && Current_Level <= 80)
         {
             Rifel_PWR = 2500;
             Sniper_PWR = 2600;

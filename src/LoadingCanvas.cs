@@ -25,7 +25,7 @@ public Texture LOADING4 ;
 public Texture LOADING5 ;
 
 public RawImage Loadimg ;
-int i ;	
+int loadingImage ;	
 
 	// Use this for initialization
 	void Start ()
@@ -35,25 +35,25 @@ int i ;
 	 // Reset in case the previous scene left the game paused.
 	 Time.timeScale = 1f;
 	 
-	 // The upper bound is exclusive, so i is 1 to 5.
-	 i = UnityEngine.Random.Range(1,6);
+	 // The upper bound is exclusive, so loadingImage is 1 to 5.
+	 loadingImage = UnityEngine.Random.Range(1,6);
 
-	 if(i == 1)
+	 if(loadingImage == 1)
 	 
 	 {
 	 Loadimg.GetComponent<RawImage>().texture = LOADING1 ;
 	 }
-	 else if(i == 2)
+	 else if(loadingImage == 2)
 	 
 	 {
 	 Loadimg.GetComponent<RawImage>().texture = LOADING2 ;
 	 }
-	 else if(i == 3)
+	 else if(loadingImage == 3)
 	 
 	 {
 	 Loadimg.GetComponent<RawImage>().texture = LOADING3 ;
 	 }
-	 else  if(i == 4)
+	 else  if(loadingImage == 4)
 	 
 	 {
 	 Loadimg.GetComponent<RawImage>().texture = LOADING4 ;
@@ -154,7 +154,7 @@ StartCoroutine("StartCounter");
 	counter3 = counter3 + 1;
 	
 	LevelSCR.fillAmount= COUNTER/100;
-	countertxt.text = string.Concat("" + (int)COUNTER + "%");
+	countertxt.text = (int)COUNTER + "%";
 	
 	if(COUNTER >= 100 )
 	

@@ -29,8 +29,6 @@ public class MissionAndLevel_Select : MonoBehaviour {
 			PlayerPrefs.SetInt ("FirstTime_Level", 1);
 				}
 
-		float abc = (PlayerPrefs.GetInt ("CHK_CompleteLevel") - 1);
-
 				// Scrolls the mission panel so the saved mission is visible: missions 1 to 4 use
 				// one position, and all later missions use the other.
 				if (PlayerPrefs.GetInt("Mission") <= 4) {
@@ -43,8 +41,6 @@ public class MissionAndLevel_Select : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int abc = (PlayerPrefs.GetInt ("CHK_CompleteLevel"));
-		
 		
 		// Mission 0 means none chosen yet. Any value above 0 indexes the arrays as Mission-1, so
 		// each array needs at least as many entries as the highest mission number.
@@ -186,10 +182,10 @@ public class MissionAndLevel_Select : MonoBehaviour {
 	/// </summary>
 	public void Mission_7()
 	{
-		GameObject SoundManager = GameObject.Find ("SOUND");
-		if(SoundManager)
+		GameObject sound = GameObject.Find ("SOUND");
+		if(sound)
 		{
-			SoundManager.GetComponent<SoundManager>().EnemyGunFireSound();
+			sound.GetComponent<SoundManager>().EnemyGunFireSound();
 		}
 		Holl.enabled = true;
 		PlayerPrefs.SetInt ("Mission", 7);
@@ -414,9 +410,9 @@ public class MissionAndLevel_Select : MonoBehaviour {
 	{
 		// The sound object is looked up by name each time, so menus still work in scenes without
 		// "SOUND".
-		GameObject S1 = GameObject.Find ("SOUND");
-		if (S1) {
-			S1.GetComponent<SoundManager> ().bttnSound ();
+		GameObject sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager> ().bttnSound ();
 		}
 	}
 	}

@@ -38,7 +38,7 @@ public class PlayCard_Collection : MonoBehaviour {
 			string PL_Name = "Card_"+i;
 			string Price_Name = "Card_"+i+"_Price";
 			Card_TXT[i].text= "x "+PlayerPrefs.GetInt(PL_Name);
-			Price_TXT[i].text= (string.Empty)+PlayerPrefs.GetInt(Price_Name);
+			Price_TXT[i].text= "" + PlayerPrefs.GetInt(Price_Name);
 		}
 
 		for(int j=0; j<ExchangeIMG.Length; j++)
@@ -105,9 +105,9 @@ public class PlayCard_Collection : MonoBehaviour {
 	}
 
 	public void BTNSound() {
-		var Asi = GameObject.Find ("SOUND");
-		if (Asi) {
-			Asi.GetComponent<SoundManager> ().BTN_Click_Partical ();
+		var sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager> ().BTN_Click_Partical ();
 		}
 	}
 }

@@ -58,9 +58,9 @@ public class Refill_Energy_Alert : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			var EQ = GameObject.Find ("SOUND");
-			if (EQ) {
-				EQ.GetComponent<GoogleMobileAdsDemoScript>().Show_R ();
+			var sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<GoogleMobileAdsDemoScript>().Show_R ();
 			}
 			
 		}
@@ -69,15 +69,15 @@ public class Refill_Energy_Alert : MonoBehaviour {
 			Debug.Log("NO Internet Connection...");
 
 			// The no-connection popup lives on whichever scene controller the main camera carries.
-			var NOINT = GameObject.Find ("Main Camera");
+			var mainCamera = GameObject.Find ("Main Camera");
 
-			if(NOINT.GetComponent<ChooseGun>())
+			if(mainCamera.GetComponent<ChooseGun>())
 			{
-				NOINT.GetComponent<ChooseGun>().NOInterNet_Open();
+				mainCamera.GetComponent<ChooseGun>().NOInterNet_Open();
 			}
-			else if(NOINT.GetComponent<Splash>())
+			else if(mainCamera.GetComponent<Splash>())
 			{
-				NOINT.GetComponent<Splash>().NOInterNet_Open();
+				mainCamera.GetComponent<Splash>().NOInterNet_Open();
 			}
 
 		}
@@ -88,9 +88,9 @@ public class Refill_Energy_Alert : MonoBehaviour {
 
 	public void EatSomeFood_Click()
 	{
-		var Ui = GameObject.Find ("SOUND");
-		if (Ui) {
-			Ui.GetComponent<SoundManager> ().bttnSound ();
+		var sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager> ().bttnSound ();
 		}
 		PlayerPrefs.SetInt("EatSome_Food" , 1);
 		Splash.weaspoINT = 1;
@@ -112,23 +112,23 @@ public class Refill_Energy_Alert : MonoBehaviour {
 		else
 		{
 			// Not enough gold: the scene controller opens its gold prompt.
-			var NOINT = GameObject.Find ("Main Camera");
+			var mainCamera = GameObject.Find ("Main Camera");
 			
-			if(NOINT.GetComponent<ChooseGun>())
+			if(mainCamera.GetComponent<ChooseGun>())
 			{
-				NOINT.GetComponent<ChooseGun>().ALAGBT();
+				mainCamera.GetComponent<ChooseGun>().ALAGBT();
 			}
-			else if(NOINT.GetComponent<Splash>())
+			else if(mainCamera.GetComponent<Splash>())
 			{
-				NOINT.GetComponent<Splash>().GABT();
+				mainCamera.GetComponent<Splash>().GABT();
 			}
 		}
 	}
 
 	public void BTNSound() {
-		var Asi1 = GameObject.Find ("SOUND");
-		if (Asi1) {
-			Asi1.GetComponent<SoundManager> ().BTN_Click_Partical ();
+		var sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager> ().BTN_Click_Partical ();
 		}
 	}
 }

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class RotateMission : MonoBehaviour
 {
-	public RotateMission ()
-	{
-	}
-
 	// Use this for initialization
 	void Start ()
 	{

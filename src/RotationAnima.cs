@@ -3,10 +3,6 @@ using UnityEngine;
 public class RotationAnima : MonoBehaviour
 {
 
-	public RotationAnima ()
-	{
-	}
-
 	// Use this for initialization
 	void Start ()
 	{

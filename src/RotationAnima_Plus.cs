@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class RotationAnima_Plus : MonoBehaviour
 {
-	public RotationAnima_Plus ()
-	{
-	}
-
 	// Use this for initialization
 	void Start ()
 	{

@@ -84,7 +84,7 @@ public class SoundManager : MonoBehaviour {
 	}
 
 	void Partical (GameObject effect) {
-		GameObject OBJ = (GameObject)Instantiate (effect, transform.position, transform.rotation);
+		GameObject OBJ = Instantiate (effect, transform.position, transform.rotation);
 		Destroy (OBJ, 2.0f);
 	}
 }

@@ -106,9 +106,9 @@ public class Splash : MonoBehaviour {
 	}
 
 	public void BTNSound () {
-		GameObject S1 = GameObject.Find ("SOUND");
-		if (S1) {
-			S1.GetComponent<SoundManager> ().bttnSound_2 ();
+		GameObject sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager> ().bttnSound_2 ();
 		}
 	}
 }

@@ -16,7 +16,7 @@ public class WatchRewrdVideo_Alert : MonoBehaviour {
 	public Texture IMG_3;
 
 	public RawImage BG;
-	private int i;
+	private int rewardVideo;
 
 	// Use this for initialization
 	void Start () {
@@ -25,13 +25,13 @@ public class WatchRewrdVideo_Alert : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		i = PlayerPrefs.GetInt ("CheckRewardVideo");
+		rewardVideo = PlayerPrefs.GetInt ("CheckRewardVideo");
 
-		if (i == 1) {
+		if (rewardVideo == 1) {
 			BG.GetComponent<RawImage> ().texture = IMG_1;
-		} else if (i == 2) {
+		} else if (rewardVideo == 2) {
 			BG.GetComponent<RawImage> ().texture = IMG_2;
-		} else if (i == 3) {
+		} else if (rewardVideo == 3) {
 			BG.GetComponent<RawImage> ().texture = IMG_3;
 		}
 	}
@@ -42,9 +42,9 @@ public class WatchRewrdVideo_Alert : MonoBehaviour {
 		// The click sound plays only when no reward offer is pending.
 		if(PlayerPrefs.GetInt ("CheckRewardVideo") == 0)
 		{
-			var Soundd = GameObject.Find ("SOUND");
-			if (Soundd) {
-				Soundd.GetComponent<SoundManager> ().BTN_Click_Partical ();
+			var sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<SoundManager> ().BTN_Click_Partical ();
 			}
 		}
 	}
@@ -63,9 +63,9 @@ public class WatchRewrdVideo_Alert : MonoBehaviour {
 		yield return www;
 		if (www.error == null)
 		{
-			var EQ = GameObject.Find ("SOUND");
-			if (EQ) {
-				EQ.GetComponent<GoogleMobileAdsDemoScript>().Show_R ();
+			var sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<GoogleMobileAdsDemoScript>().Show_R ();
 			}
 			
 		}
@@ -75,20 +75,20 @@ public class WatchRewrdVideo_Alert : MonoBehaviour {
 
 			// Fallback for scenes with neither controller on the main camera: the "All_Alert"
 			// object's handler is used instead.
-			var NOINT = GameObject.Find ("All_Alert");
-			var NOINT1 = GameObject.Find ("Main Camera");
+			var allAlert = GameObject.Find ("All_Alert");
+			var mainCamera = GameObject.Find ("Main Camera");
 			
-			if(NOINT1.GetComponent<ChooseGun>())
+			if(mainCamera.GetComponent<ChooseGun>())
 			{
-				NOINT1.GetComponent<ChooseGun>().NOInterNet_Open();
+				mainCamera.GetComponent<ChooseGun>().NOInterNet_Open();
 			}
-			else if(NOINT1.GetComponent<Splash>())
+			else if(mainCamera.GetComponent<Splash>())
 			{
-				NOINT1.GetComponent<Splash>().NOInterNet_Open();
+				mainCamera.GetComponent<Splash>().NOInterNet_Open();
 			}
-			else if(NOINT)
+			else if(allAlert)
 			{
-				NOINT.GetComponent<NEW>().Open_Nointernet_Alert ();
+				allAlert.GetComponent<NEW>().Open_Nointernet_Alert ();
 			}
 			
 		}

@@ -38,23 +38,23 @@ public class daily_reward : MonoBehaviour
 		// A claim is open whenever today's date differs from the stored one. Value 1..7
 		// picks button index 0..6, and ReceivBTN needs 7 entries.
 		if(curent_dayy!=accept_dayy){
-			int wq = PlayerPrefs.GetInt("daily_increase_value");
-			ReceivBTN[wq-1].SetActive(true);
+			int claimDay = PlayerPrefs.GetInt("daily_increase_value");
+			ReceivBTN[claimDay-1].SetActive(true);
 		}else{
 			for(int w=0; w<7; w++){
 				ReceivBTN[w].SetActive(false);
 			}
 		}
 
-		int qw = PlayerPrefs.GetInt("daily_increase_value");
+		int day = PlayerPrefs.GetInt("daily_increase_value");
 
-		// The second loop turns off slot qw-1 after the first turned it on. For example, qw=3
+		// The second loop turns off slot day-1 after the first turned it on. For example, day=3
 		// leaves slots 0 and 1 shown.
-		for(int t=0; t<qw; t++){
+		for(int t=0; t<day; t++){
 			Tick[t].SetActive(true);
 			Received[t].SetActive(true);
 		}
-		for(int r=qw-1; r<7; r++){
+		for(int r=day-1; r<7; r++){
 			Tick[r].SetActive(false);
 			Received[r].SetActive(false);
 		}
@@ -66,12 +66,12 @@ public class daily_reward : MonoBehaviour
 	/// </summary>
 	public void day1(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==1){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==1){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+200);
 				PlayerPrefs.SetInt("daily_increase_value",2);
 			}
@@ -79,12 +79,12 @@ public class daily_reward : MonoBehaviour
 	}
 	public void day2(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==2){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==2){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+300);
 				PlayerPrefs.SetInt("daily_increase_value",3);
 			}
@@ -92,12 +92,12 @@ public class daily_reward : MonoBehaviour
 	}
 	public void day3(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==3){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==3){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+500);
 				PlayerPrefs.SetInt("daily_increase_value",4);
 			}
@@ -105,12 +105,12 @@ public class daily_reward : MonoBehaviour
 	}
 	public void day4(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==4){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==4){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+700);
 				PlayerPrefs.SetInt("daily_increase_value",5);
 			}
@@ -118,12 +118,12 @@ public class daily_reward : MonoBehaviour
 	}
 	public void day5(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==5){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==5){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				// Slot 5 pays ELITE_GOLD instead of ELITE_MONEY.
 				PlayerPrefs.SetInt("ELITE_GOLD", PlayerPrefs.GetInt("ELITE_GOLD")+10);
 				PlayerPrefs.SetInt("daily_increase_value",6);
@@ -132,12 +132,12 @@ public class daily_reward : MonoBehaviour
 	}
 	public void day6(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==6){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==6){
 				UpgradeClickSOund();
 				MoneyPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+1000);
 				PlayerPrefs.SetInt("daily_increase_value",7);
 			}
@@ -149,12 +149,12 @@ public class daily_reward : MonoBehaviour
 	/// </summary>
 	public void day7(){
 		if(curent_dayy!=accept_dayy){
-			int b = PlayerPrefs.GetInt("daily_increase_value");
-			if(b==7){
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==7){
 				UpgradeClickSOund();
 				GoldPartical();
-				string t = System.DateTime.Now.ToString("yyyy-MM-dd");
-				PlayerPrefs.SetString("accept_reward_day", t);
+				string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+				PlayerPrefs.SetString("accept_reward_day", today);
 				PlayerPrefs.SetInt("ELITE_MONEY", PlayerPrefs.GetInt("ELITE_MONEY")+100);
 				if(PlayerPrefs.GetInt("ZF3D_GUN_8_BUY") == 0)
 				{
@@ -178,20 +178,20 @@ public class daily_reward : MonoBehaviour
 		btnClickSOund ();
 		if(curent_dayy!=accept_dayy){
 			PlayerPrefs.SetInt("AHI_PlayGame7Day", (PlayerPrefs.GetInt("AHI_PlayGame7Day")+1));
-			int d = PlayerPrefs.GetInt("daily_increase_value");
-			if(d==1){ 
+			int day = PlayerPrefs.GetInt("daily_increase_value");
+			if(day==1){ 
 				day1();
-			}else if(d==2){ 
+			}else if(day==2){ 
 				day2();
-			}else if(d==3){ 
+			}else if(day==3){ 
 				day3();
-			}else if(d==4){ 
+			}else if(day==4){ 
 				day4();
-			}else if(d==5){ 
+			}else if(day==5){ 
 				day5();
-			}else if(d==6){ 
+			}else if(day==6){ 
 				day6();
-			}else if(d==7){ 
+			}else if(day==7){ 
 				day7();
 			}
 		}
@@ -199,15 +199,15 @@ public class daily_reward : MonoBehaviour
 	public void UpgradeClickSOund(){
 	}
 	public void btnClickSOund(){
-		GameObject world = GameObject.Find("SOUND");
-		if (world) {		
-			world.GetComponent<SoundManager>().bttnSound();		
+		GameObject sound = GameObject.Find("SOUND");
+		if (sound) {		
+			sound.GetComponent<SoundManager>().bttnSound();		
 		}
 	}
 	void MoneyPartical(){
-		GameObject world = GameObject.Find("SOUND");
-		if (world) {		
-			world.GetComponent<SoundManager>().BTN_Click_Partical();		
+		GameObject sound = GameObject.Find("SOUND");
+		if (sound) {		
+			sound.GetComponent<SoundManager>().BTN_Click_Partical();		
 		}
 	}
 	void GoldPartical(){

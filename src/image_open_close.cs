@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class image_open_close : MonoBehaviour
 {
-	public image_open_close()
-	{
-	}
-
 	// Use this for initialization
 	void Start ()
 	{
@@ -19,7 +15,7 @@ public class image_open_close : MonoBehaviour
 
 
 		// Alpha climbs 0 to 2 over 2 seconds, then falls back over 2 seconds.
-		float alpha = Mathf.PingPong (Time.time*1, 2);
+		float alpha = Mathf.PingPong (Time.time, 2);
 
 		GetComponent <UnityEngine.UI.RawImage>().color = new Color(1, 1, 1, alpha);
 	}

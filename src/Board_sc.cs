@@ -31,7 +31,6 @@ public class Board_sc : MonoBehaviour
 	void Start()
 	{
 
-		GameObject mid1 =  GameObject.Find("Main Camera");
 		health = 100;
 		// The end-of-level latch is cleared here so each fresh level can end once. Because it
 		// lives in PlayerPrefs, it persists between scenes and would otherwise stay at 1 from the
@@ -43,10 +42,10 @@ public class Board_sc : MonoBehaviour
 		totalkilled = 0;
 		//for stars
 		TotalStars = 0; //All Stars And Condition
-		time = 0;
-		ht = 0;
-		LC = 0;
-		hs = 0;
+		TimeStar = 0;
+		HealthStar = 0;
+		CompleteStar = 0;
+		HeadshotStar = 0;
 		Grenade = 0;
 		starsound1 = 0;
 		starsound2 = 0;
@@ -61,15 +60,15 @@ public class Board_sc : MonoBehaviour
 			PlayerPrefs.SetInt("Remain_Time",60);
 		}
 
-		GameObject toption = GameObject.Find ("GameOverTimeAllDisable");
-		if (toption) {
-			toption.GetComponent<RawImage>().enabled = false;
+		GameObject gameOverOverlay = GameObject.Find ("GameOverTimeAllDisable");
+		if (gameOverOverlay) {
+			gameOverOverlay.GetComponent<RawImage>().enabled = false;
 
 		}
 		//for stars
-		GameObject mt1 = GameObject.Find ("LVL_Comp_Camera");
-		if (mt1) {
-			mt1.GetComponent<Camera>().enabled = false;
+		GameObject levelCompleteCamera = GameObject.Find ("LVL_Comp_Camera");
+		if (levelCompleteCamera) {
+			levelCompleteCamera.GetComponent<Camera>().enabled = false;
 		}
 	}
 	/// <summary>
@@ -89,13 +88,13 @@ public class Board_sc : MonoBehaviour
 	int StarCount;
 
 	int Check_Times;
-	string str3;
+	string StarKey;
 	int i ;
-	int ht;
-	int time;
+	int HealthStar;
+	int TimeStar;
 	int TotalStars;
-	int LC;
-	int hs;
+	int CompleteStar;
+	int HeadshotStar;
 	int Grenade ;
 	public static bool LastBullet;
 	public Text HighScore;
@@ -115,7 +114,7 @@ public class Board_sc : MonoBehaviour
 		// Health is treated as a 0 to 100 scale. For example, a health of 45 fills the bar to
 		// 0.45.
 		scrollbar.fillAmount = health / 100f;
-		healthtxt.text = string.Empty + health;
+		healthtxt.text = "" + health;
 		// "level_comp_fail" acts as a one-shot latch shared by the win check and both loss checks.
 		// Whichever of them first sees it at 0 sets it to 1, so only one end-of-level coroutine
 		// starts, even though Update keeps running during the coroutine's waits.
@@ -141,30 +140,30 @@ public class Board_sc : MonoBehaviour
 		
 		if(StarDisplay[0].activeSelf && starsound1 == 0 && StarDisplay[0].GetComponent<RawImage>().enabled ==true){
 			starsound1 = 1;
-			GameObject t = GameObject.Find ("SOUND");
-			if (t) {
-				t.GetComponent<SoundManager>().StarSound_Play();
-				t.GetComponent<SoundManager>().LVL_Complete_Partical();
+			GameObject sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<SoundManager>().StarSound_Play();
+				sound.GetComponent<SoundManager>().LVL_Complete_Partical();
 
 			}
 		}
 		
 		if(StarDisplay[1].activeSelf && starsound2 == 0 && StarDisplay[1].GetComponent<RawImage>().enabled ==true){
 			starsound2 = 1;
-			GameObject t = GameObject.Find ("SOUND");
-			if (t) {
-				t.GetComponent<SoundManager>().StarSound_Play();
-				t.GetComponent<SoundManager>().LVL_Complete_Partical();
+			GameObject sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<SoundManager>().StarSound_Play();
+				sound.GetComponent<SoundManager>().LVL_Complete_Partical();
 
 			}
 		}
 		
 		if(StarDisplay[2].activeSelf && starsound3 == 0 && StarDisplay[2].GetComponent<RawImage>().enabled ==true){
 			starsound3 = 1;
-			GameObject t = GameObject.Find ("SOUND");
-			if (t) {
-				t.GetComponent<SoundManager>().StarSound_Play();
-				t.GetComponent<SoundManager>().LVL_Complete_Partical();
+			GameObject sound = GameObject.Find ("SOUND");
+			if (sound) {
+				sound.GetComponent<SoundManager>().StarSound_Play();
+				sound.GetComponent<SoundManager>().LVL_Complete_Partical();
 
 			}
 		}
@@ -196,20 +195,20 @@ public class Board_sc : MonoBehaviour
 	/// </summary>
 	IEnumerator waitcomplitedelay()
 	{   	
-		GameObject pp1 = GameObject.Find ("GameOverTimeAllDisable");
-		if (pp1) {
+		GameObject gameOverOverlay = GameObject.Find ("GameOverTimeAllDisable");
+		if (gameOverOverlay) {
 			
-			pp1.GetComponent<RawImage>().enabled = true;
+			gameOverOverlay.GetComponent<RawImage>().enabled = true;
 		}
 		yield return new WaitForSeconds (3);
 		
 		playarea_canvas.enabled = false;
-		GameObject nn = GameObject.Find ("SOUND");
-		if (nn) {
-			nn.GetComponent<SoundManager>().play_off();
-			nn.GetComponent<SoundManager>().bgsound.Stop();
-			nn.GetComponent<SoundManager>().LVLCompleteSound();
-			nn.GetComponent<SoundManager>().heli_s.Stop();
+		GameObject sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager>().play_off();
+			sound.GetComponent<SoundManager>().bgsound.Stop();
+			sound.GetComponent<SoundManager>().LVLCompleteSound();
+			sound.GetComponent<SoundManager>().heli_s.Stop();
 		}
 		yield return new WaitForSeconds (0.2f);
 
@@ -224,9 +223,9 @@ public class Board_sc : MonoBehaviour
 		//for stars & money dissolve
 		StarAnim.Play ();
 		//for stars
-		GameObject yy = GameObject.Find ("LVL_Comp_Camera");
-		if (yy) {
-			yy.GetComponent<Camera>().enabled = true;
+		GameObject levelCompleteCamera = GameObject.Find ("LVL_Comp_Camera");
+		if (levelCompleteCamera) {
+			levelCompleteCamera.GetComponent<Camera>().enabled = true;
 		}
 		// Mission 6 reuses the unlimited-mode screen even on a win. Every other mission shows the
 		// normal level-complete canvas.
@@ -239,12 +238,12 @@ public class Board_sc : MonoBehaviour
 			levelcomplited.enabled = true;
 		}
 		//Money bg sound
-		GameObject tt2 = GameObject.Find ("LevelComplete");
-		if (tt2) {
-			tt2.GetComponent<Levels_Text>().Money_PlusDelay();
+		GameObject levelComplete = GameObject.Find ("LevelComplete");
+		if (levelComplete) {
+			levelComplete.GetComponent<Levels_Text>().Money_PlusDelay();
 		}
-		if (nn) {
-			nn.GetComponent<SoundManager>().MissionCompleteSound_Play();
+		if (sound) {
+			sound.GetComponent<SoundManager>().MissionCompleteSound_Play();
 		}
 
 		// Interstitial pacing. "Comp_ADS" counts 0, 1, 2 and the ad shows on the third level end,
@@ -257,9 +256,9 @@ public class Board_sc : MonoBehaviour
 			// the ad without it.
 			PlayerPrefs.SetInt("Random_Alert_Open", 1); // sale alert
 			PlayerPrefs.SetInt("Comp_ADS", 0);
-						GameObject sdd1 = GameObject.Find ("SOUND");
-						if (sdd1) {
-				sdd1.GetComponent<GoogleMobileAdsDemoScript>().Show_I();
+						GameObject ads = GameObject.Find ("SOUND");
+						if (ads) {
+				ads.GetComponent<GoogleMobileAdsDemoScript>().Show_I();
 						}
 		}
 
@@ -283,17 +282,17 @@ public class Board_sc : MonoBehaviour
 	IEnumerator fail_delay()
 	{    
 		
-		GameObject pp1 = GameObject.Find ("GameOverTimeAllDisable");
-		if (pp1) {
+		GameObject gameOverOverlay = GameObject.Find ("GameOverTimeAllDisable");
+		if (gameOverOverlay) {
 			
-			pp1.GetComponent<RawImage>().enabled = true;
+			gameOverOverlay.GetComponent<RawImage>().enabled = true;
 		}
-		GameObject nn = GameObject.Find ("SOUND");
-		if (nn) {
-			nn.GetComponent<SoundManager>().heli_s.Stop();
-			nn.GetComponent<SoundManager>().play_off();
-			nn.GetComponent<SoundManager>().bgsound.Stop();
-			nn.GetComponent<SoundManager>().PlayerDeath_ss();
+		GameObject sound = GameObject.Find ("SOUND");
+		if (sound) {
+			sound.GetComponent<SoundManager>().heli_s.Stop();
+			sound.GetComponent<SoundManager>().play_off();
+			sound.GetComponent<SoundManager>().bgsound.Stop();
+			sound.GetComponent<SoundManager>().PlayerDeath_ss();
 		}
 
 
@@ -318,10 +317,10 @@ public class Board_sc : MonoBehaviour
 		if (PlayerPrefs.GetInt ("Mission") == 6) {
 			
 			LVLFail_Unlimited.enabled = true;
-			Headshort.text = string.Empty + headshot;
+			Headshort.text = "" + headshot;
 
-			EnimyKill.text = string.Empty + totalkilled;
-			YourScore.text = string.Empty + totalkilled;
+			EnimyKill.text = "" + totalkilled;
+			YourScore.text = "" + totalkilled;
 		}
 		else{
 			levelfailed.enabled = true;
@@ -330,9 +329,9 @@ public class Board_sc : MonoBehaviour
 			PlayerPrefs.SetInt("Comp_ADS", PlayerPrefs.GetInt ("Comp_ADS")+1);
 		} else {
 			PlayerPrefs.SetInt("Comp_ADS", 0);
-			GameObject sdd1 = GameObject.Find ("SOUND");
-			if (sdd1) {
-				sdd1.GetComponent<GoogleMobileAdsDemoScript>().Show_I();
+			GameObject ads = GameObject.Find ("SOUND");
+			if (ads) {
+				ads.GetComponent<GoogleMobileAdsDemoScript>().Show_I();
 			}
 		}
 
@@ -460,637 +459,637 @@ public class Board_sc : MonoBehaviour
 	{
 		//for stars....
 		StarDisplay [0].SetActive (true);
-		int currentlevelnew5 = PlayerPrefs.GetInt ("CurrentLevel");
+		int Current_Level = PlayerPrefs.GetInt ("CurrentLevel");
 		// The level reward money is granted before the stars are evaluated, and on every win
 		// including replays.
 		PlayerPrefs.SetInt("ELITE_MONEY", (PlayerPrefs.GetInt("ELITE_MONEY")+PlayerPrefs.GetInt ("LevelReward")) );
 		
-		if (currentlevelnew5 == 1) {
+		if (Current_Level == 1) {
 			PlayerPrefs.SetInt ("Level_Complate", 1);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			// "Current_Time" is the time used, so a lower value is better. For example, 140 passes
 			// a 150 limit and 151 fails it.
 			if (Check_Times <= 150) {
-				time = 1;
+				TimeStar = 1;
 				StarDisplay [1].SetActive (true);
 			}
 			if (health > 90) {
-				ht = 1;
+				HealthStar = 1;
 				StarDisplay [2].SetActive (true);
 			}
-			TotalStars = LC + time + ht;
+			TotalStars = CompleteStar + TimeStar + HealthStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
-		} else if (currentlevelnew5 == 2) {
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
+		} else if (Current_Level == 2) {
 			PlayerPrefs.SetInt ("Level_Complate", 2);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
-				time = 1;
+				TimeStar = 1;
 				StarDisplay [1].SetActive (true);
 			}
 			if (health > 80) {
-				ht = 1;
+				HealthStar = 1;
 				StarDisplay [2].SetActive (true);
 			}
-			TotalStars = LC + time + ht;
+			TotalStars = CompleteStar + TimeStar + HealthStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
-		} else if (currentlevelnew5 == 3) {
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
+		} else if (Current_Level == 3) {
 			PlayerPrefs.SetInt ("Level_Complate", 3);
 			
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 150) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=1 ) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 4) {
+		else if (Current_Level == 4) {
 			PlayerPrefs.SetInt ("Level_Complate", 4);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >  80) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 5 ) {
+		else if (Current_Level == 5 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 5);
 			
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health > 70) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
 			
 			// On this level the third star is always lit, and the +1 counts it without a flag.
-			TotalStars = LC + ht + 1;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + 1;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 6 ) {
+		else if (Current_Level == 6 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 6);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 150) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >= 2) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
-		else if (currentlevelnew5 == 7 ) {
+		else if (Current_Level == 7 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 7);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 80) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + time + 1;
+			TotalStars = CompleteStar + TimeStar + 1;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
 
-		else if (currentlevelnew5 == 8 ) {
+		else if (Current_Level == 8 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 8);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health > 80) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
 			
-			TotalStars = LC + ht + 1;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + 1;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 		
-		else if (currentlevelnew5 == 9) {
+		else if (Current_Level == 9) {
 			PlayerPrefs.SetInt ("Level_Complate", 9);
 			
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health > 75) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >=1 ) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + ht + hs;
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 10) {
+		else if (Current_Level == 10) {
 			PlayerPrefs.SetInt ("Level_Complate", 10);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
 			
-			TotalStars = LC + time + 1;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + 1;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 		
-		else if (currentlevelnew5 == 11 ) {
+		else if (Current_Level == 11 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 11);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=  75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
+			TotalStars = CompleteStar + TimeStar + HealthStar;
 			
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 12) {
+		else if (Current_Level == 12) {
 			PlayerPrefs.SetInt ("Level_Complate", 12);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >=1 ) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
 			// Here the time star is granted unconditionally, and only the headshot goal can be
 			// missed.
 			StarDisplay [1].SetActive (true);
 			
-			TotalStars = LC + 1 + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 13) {
+		else if (Current_Level == 13) {
 			PlayerPrefs.SetInt ("Level_Complate", 13);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >= 3) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
 			
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 		
-		else if (currentlevelnew5 == 14) {
+		else if (Current_Level == 14) {
 			PlayerPrefs.SetInt ("Level_Complate", 14);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=  75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
 			
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 15 ) {
+		else if (Current_Level == 15 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 15);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			
 			if (headshot >=5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
 			if (health >=  75) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 		
-		else if (currentlevelnew5 == 16 ) {
+		else if (Current_Level == 16 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 16);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
 			
-			TotalStars = LC + time + 1;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + 1;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 		
-		else if (currentlevelnew5 == 17 ) {
+		else if (Current_Level == 17 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 17);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health >=  75) {
 				Debug.Log ("Health");
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >=3) {
 				Debug.Log ("HS=3");
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
-			TotalStars = LC + ht + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 18 ) {
+		else if (Current_Level == 18 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 18);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=  5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 19 ) {
+		else if (Current_Level == 19 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 19);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health >=  65) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (Check_Times <= 120) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + ht + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 20 ) {
+		else if (Current_Level == 20 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 20);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >=  5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >=  60) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 21 ) {
+		else if (Current_Level == 21 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 21);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=  3) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 22 ) {
+		else if (Current_Level == 22 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 22);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=  75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 23 ) {
+		else if (Current_Level == 23 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 23);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=  3) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 24 ) {
+		else if (Current_Level == 24 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 24);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health >=   75) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 3) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + ht + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 25 ) {
+		else if (Current_Level == 25 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 25);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=   75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 26 ) {
+		else if (Current_Level == 26 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 26);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 3) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >=   75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 27 ) {
+		else if (Current_Level == 27 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 27);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=   75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 28 ) {
+		else if (Current_Level == 28 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 28);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (health >=  85) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
 			
-			TotalStars = LC + 1 + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 29 ) {
+		else if (Current_Level == 29 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 29);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 75) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=  4) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 30 ) {
+		else if (Current_Level == 30 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 30);
 			Check_Times = PlayerPrefs.GetInt ("Current_Time");
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 75) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >=  75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
-		else if (currentlevelnew5 == 31 ) {
+		else if (Current_Level == 31 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 31);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 5) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >=  75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
 		
-		else if (currentlevelnew5 == 32 ) {
+		else if (Current_Level == 32 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 32);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >= 7) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + time + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 33 ) {
+		else if (Current_Level == 33 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 33);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 75) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + ht + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 34 ) {
+		else if (Current_Level == 34 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 34);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 1) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1 + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 35 ) {
+		else if (Current_Level == 35 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 35);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
 
-		else if (currentlevelnew5 == 36 ) {
+		else if (Current_Level == 36 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 36);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 7) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 37 ) {
+		else if (Current_Level == 37 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 37);
-			LC = 1;
+			CompleteStar = 1;
 			// The grenade goal requires "Grenade_Use" to be exactly 1. Levels 64 and 67 instead
 			// require at least 2.
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
@@ -1099,424 +1098,424 @@ public class Board_sc : MonoBehaviour
 			}
 			if (Check_Times <= 90) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + Grenade  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
 
-		else if (currentlevelnew5 == 38 ) {
+		else if (Current_Level == 38 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 38);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1 + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 39 ) {
+		else if (Current_Level == 39 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 39);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 5) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs  + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 40 ) {
+		else if (Current_Level == 40 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 40);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 75) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 
 			if (Check_Times <= 120) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + ht  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 41 ) {
+		else if (Current_Level == 41 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 41);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 65) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + ht + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 42 ) {
+		else if (Current_Level == 42 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 42);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 43 ) {
+		else if (Current_Level == 43 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 43);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (headshot >= 5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + Grenade + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 44 ) {
+		else if (Current_Level == 44 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 44);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 75) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 45 ) {
+		else if (Current_Level == 45 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 45);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 6) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >= 60) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 46 ) {
+		else if (Current_Level == 46 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 46);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (Check_Times <= 90) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + Grenade  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 47 ) {
+		else if (Current_Level == 47 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 47);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 50) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			// This level and level 52 require 60 and 70 headshots respectively, far above the 1 to
 			// 7 required elsewhere.
 			if (headshot >= 60) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 48 ) {
+		else if (Current_Level == 48 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 48);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 70) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + ht +  hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar +  HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 49 ) {
+		else if (Current_Level == 49 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 49);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (Check_Times <= 90) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + Grenade  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 50 ) {
+		else if (Current_Level == 50 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 50);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 60) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 3) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 51 ) {
+		else if (Current_Level == 51 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 51);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + time +  ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar +  HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 52 ) {
+		else if (Current_Level == 52 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 52);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >= 70) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 53 ) {
+		else if (Current_Level == 53 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 53);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 40) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1 + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 54 ) {
+		else if (Current_Level == 54 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 54);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + Grenade  + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade  + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 55 ) {
+		else if (Current_Level == 55 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 55);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 50) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1 + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 56 ) {
+		else if (Current_Level == 56 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 56);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (headshot >= 4) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + Grenade  + hs;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + Grenade  + HeadshotStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 57 ) {
+		else if (Current_Level == 57 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 57);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 150) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 58 ) {
+		else if (Current_Level == 58 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 58);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + 1 + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + 1 + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 59 ) {
+		else if (Current_Level == 59 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 59);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >= 5) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 60 ) {
+		else if (Current_Level == 60 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 60);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 61 ) {
+		else if (Current_Level == 61 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 61);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 1) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 
 			StarDisplay [2].SetActive (true);
-			TotalStars = LC + hs + 1;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + 1;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 62 ) {
+		else if (Current_Level == 62 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 62);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (headshot >=6) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs  + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 63 ) {
+		else if (Current_Level == 63 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 63);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 64 ) {
+		else if (Current_Level == 64 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 64);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") >= 2) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
@@ -1524,281 +1523,281 @@ public class Board_sc : MonoBehaviour
 
 			if (Check_Times <= 120) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + time + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 65 ) {
+		else if (Current_Level == 65 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 65);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 7) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs +ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar +HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 66 ) {
+		else if (Current_Level == 66 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 66);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 90) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC +time + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar +TimeStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
 
-		else if (currentlevelnew5 == 67 ) {
+		else if (Current_Level == 67 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 67);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") >= 2) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (headshot >= 7) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 68 ) {
+		else if (Current_Level == 68 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 68);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 1) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (Check_Times <= 30) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + hs +time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar +TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 69 ) {
+		else if (Current_Level == 69 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 69);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 5) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs  +  ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar  +  HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 70 ) {
+		else if (Current_Level == 70 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 70);
-			LC = 1;
+			CompleteStar = 1;
 			
 			if (Check_Times <= 120) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [2].SetActive (true);
 				Grenade = 1;
 			}
-			TotalStars = LC + time  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 71 ) {
+		else if (Current_Level == 71 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 71);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 1) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (Check_Times <= 30) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + hs +  time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar +  TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 72 ) {
+		else if (Current_Level == 72 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 72);
-			LC = 1;
+			CompleteStar = 1;
 			
 			if (headshot >= 5) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 73 ) {
+		else if (Current_Level == 73 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 73);
-			LC = 1;
+			CompleteStar = 1;
 			if (Check_Times <= 60) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [2].SetActive (true);
 				Grenade = 1;
 			}
-			TotalStars = LC + time  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + TimeStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 74 ) {
+		else if (Current_Level == 74 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 74);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 7) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 75 ) {
+		else if (Current_Level == 75 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 75);
-			LC = 1;
+			CompleteStar = 1;
 			
 			if (Check_Times <= 30) {
 				StarDisplay [1].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 
 			if (headshot >= 1) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
-			TotalStars = LC + hs + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 76 ) {
+		else if (Current_Level == 76 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 76);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (health >= 70) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			
-			TotalStars = LC + ht  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 77 ) {
+		else if (Current_Level == 77 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 77);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 7) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 
 			if (Check_Times <= 30) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
-			TotalStars = LC + hs + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 78 ) {
+		else if (Current_Level == 78 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 78);
-			LC = 1;
+			CompleteStar = 1;
 			if (PlayerPrefs.GetInt ("Grenade_Use") == 1) {
 				StarDisplay [1].SetActive (true);
 				Grenade = 1;
 			}
 			if (health >= 65) {
 				StarDisplay [2].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
-			TotalStars = LC + ht  + Grenade;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HealthStar  + Grenade;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 79 ) {
+		else if (Current_Level == 79 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 79);
-			LC = 1;
+			CompleteStar = 1;
 			if (health >= 65) {
 				StarDisplay [1].SetActive (true);
-				ht = 1;
+				HealthStar = 1;
 			}
 			if (headshot >= 4) {
 				StarDisplay [2].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 
-			TotalStars = LC + hs + ht;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + HealthStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 
-		else if (currentlevelnew5 == 80 ) {
+		else if (Current_Level == 80 ) {
 			PlayerPrefs.SetInt ("Level_Complate", 80);
-			LC = 1;
+			CompleteStar = 1;
 			if (headshot >= 4) {
 				StarDisplay [1].SetActive (true);
-				hs = 1;
+				HeadshotStar = 1;
 			}
 			
 			if (Check_Times <= 120) {
 				StarDisplay [2].SetActive (true);
-				time = 1;
+				TimeStar = 1;
 			}
 
-			TotalStars = LC + hs + time;
-			str3 = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
-			PlayerPrefs.SetInt (str3, TotalStars);
+			TotalStars = CompleteStar + HeadshotStar + TimeStar;
+			StarKey = PlayerPrefs.GetInt ("CurrentLevel") + "_STAR";
+			PlayerPrefs.SetInt (StarKey, TotalStars);
 		}
 		
 
@@ -1808,7 +1807,6 @@ public class Board_sc : MonoBehaviour
 		// read as 0. StarCount is a field that accumulates across calls within the same object.
 		for (int i1 = 0 ; i1 < 80; i1++) {
 			string str4 = (i1+1) + "_STAR";
-			int i = PlayerPrefs.GetInt (str4);
 			StarCount = StarCount + PlayerPrefs.GetInt (str4);
 		}
 		PlayerPrefs.SetInt ("AHI_Win25Star", StarCount );

@@ -138,10 +138,10 @@ public class CurrentMission_PauseAlert : MonoBehaviour {
 	/// past the end of Give_Card throws, and the goal texts are already set by then.
 	/// </summary>
 	void DisplayCardReward(){
-		int val = PlayerPrefs.GetInt ("CurrentCardReward");
+		int cardReward = PlayerPrefs.GetInt ("CurrentCardReward");
 		// Card is already a RawImage, so GetComponent returns that component or another RawImage
 		// on the same object. The texture is swapped in place without creating a new component.
-		Card.GetComponent<RawImage>().texture = Give_Card[val];
+		Card.GetComponent<RawImage>().texture = Give_Card[cardReward];
 	}
 	 
 	/// <summary>

@@ -25,10 +25,11 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 	public GameObject[] Task8_Object;
 
 	/// <summary>
-	/// AA flips once per step from 4 to 8 (step 4 expects 0, 5 expects 1, 6 expects 0, 7 expects 1,
-	/// 8 expects 0). Entering these steps out of order leaves a one-time block skipped.
+	/// StepToggle flips once per step from 4 to 8 (step 4 expects 0, 5 expects 1, 6 expects 0,
+	/// 7 expects 1, 8 expects 0). Entering these steps out of order leaves a one-time block
+	/// skipped.
 	/// </summary>
-	int AA;
+	int StepToggle;
 	void Start () {
 		// Until the tutorial is finished, every scene load restarts it at step 0.
 		if(PlayerPrefs.GetInt("FirstTimeDemo")== 0){
@@ -98,8 +99,8 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 				Task4.SetActive(false);
 				Task5.SetActive(true);
 
-					if(AA == 0){
-					AA = 1;
+					if(StepToggle == 0){
+					StepToggle = 1;
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
 					}
@@ -115,8 +116,8 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 				Task4.SetActive(false);
 				Task5.SetActive(false);
 				Task6.SetActive(true);
-				if(AA == 1){
-					AA = 0;
+				if(StepToggle == 1){
+					StepToggle = 0;
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
 					}
@@ -129,8 +130,8 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 
 			if(PlayerPrefs.GetInt("DemoTask") == 6){
 
-				if(AA == 0){
-					AA = 1;
+				if(StepToggle == 0){
+					StepToggle = 1;
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
 					}
@@ -153,8 +154,8 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 
 			if(PlayerPrefs.GetInt("DemoTask") == 7){
 
-				if(AA == 1){
-					AA = 0;
+				if(StepToggle == 1){
+					StepToggle = 0;
 					RUN_bullet_New.fire2 = false;
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
@@ -176,8 +177,8 @@ public class FirstTimeDemo_PlayArea : MonoBehaviour {
 
 
 			if(PlayerPrefs.GetInt("DemoTask") == 8){
-				if(AA == 0){
-					AA = 1;
+				if(StepToggle == 0){
+					StepToggle = 1;
 					for(int i = 0; i<Task1_Object.Length; i++){
 						Task1_Object[i].SetActive(false);
 					}

@@ -32,10 +32,10 @@ public class GiveStar : MonoBehaviour
 			{
 				// For Mission 1, i=0 reads "1_STAR". For Mission 3 the same i reads "21_STAR"
 				// instead.
-				string local = (i + 1) + "_STAR";
+				string starKey = (i + 1) + "_STAR";
 				// A missing key gives 0, so Give_star[0] shows for unplayed levels. Give_star
 				// needs an entry for every stored count, and Stars needs at least 10 entries.
-				int Current_star = PlayerPrefs.GetInt(local);
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -44,8 +44,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 11) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 11) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 							
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];			
 			}
@@ -54,8 +54,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 21) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 21) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -64,8 +64,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 31) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 31) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -74,8 +74,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 41) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 41) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -84,8 +84,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 51) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 51) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -94,8 +94,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 61) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 61) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}
@@ -104,8 +104,8 @@ public class GiveStar : MonoBehaviour
 		{
 			for(int i=0; i<lev; i++)
 			{
-				string local = (i + 71) + "_STAR";
-				int Current_star = PlayerPrefs.GetInt(local);
+				string starKey = (i + 71) + "_STAR";
+				int Current_star = PlayerPrefs.GetInt(starKey);
 				
 				Stars[i].GetComponent<RawImage>().texture = Give_star[Current_star];					
 			}

@@ -220,8 +220,8 @@ public class Levels_Text : MonoBehaviour {
 								// Range(1, 29) yields 1 to 28, so step 29 can never be chosen as
 								// the replacement. As with mission 6, "M7CL" keeps its earlier
 								// value during this call.
-								int RM7 = UnityEngine.Random.Range (1, 29);
-								PlayerPrefs.SetInt ("Mission_7_CHK", RM7);
+								int Randomize7 = UnityEngine.Random.Range (1, 29);
+								PlayerPrefs.SetInt ("Mission_7_CHK", Randomize7);
 								break;
 
 
@@ -931,12 +931,12 @@ public class Levels_Text : MonoBehaviour {
 		StartCoroutine( "HighscoreTimer" );
 		// The sound object is looked up by the exact name "SOUND". If no such object exists, only
 		// the count-up runs.
-		GameObject SE=GameObject.Find("SOUND");
-		if(SE)
+		GameObject sound=GameObject.Find("SOUND");
+		if(sound)
 		{
 			// Requires a SoundManager component on that object, or GetComponent returns null and
 			// this call throws.
-			SE.GetComponent<SoundManager>().LVL_Complete_Partical();
+			sound.GetComponent<SoundManager>().LVL_Complete_Partical();
 		}
 	}
 

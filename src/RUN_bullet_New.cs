@@ -374,9 +374,9 @@ public class RUN_bullet_New : MonoBehaviour
         FireTime = 1;
         // The key uses the gun that was current when the shot was tried. Switching guns
         // mid-cooldown still waits out the old gun's delay.
-        string MyStr = "GUN_" + CURENT_GUN + "_FIRERATE";
-        float delay = PlayerPrefs.GetFloat(MyStr);
-        yield return new WaitForSeconds((1 / delay));
+        string FIRERATE = "GUN_" + CURENT_GUN + "_FIRERATE";
+        float fireRate = PlayerPrefs.GetFloat(FIRERATE);
+        yield return new WaitForSeconds((1 / fireRate));
         FireTime = 0;
     }
 
@@ -631,8 +631,8 @@ public class RUN_bullet_New : MonoBehaviour
         PlayerPrefs.SetInt("camera_fire_delay", 0);
 
         RelodTime = 1;
-        string MyStr = "GUN_" + CURENT_GUN + "_RELOAD";
-        float delay = PlayerPrefs.GetFloat(MyStr);
+        string RELOAD = "GUN_" + CURENT_GUN + "_RELOAD";
+        float delay = PlayerPrefs.GetFloat(RELOAD);
 
 
         yield return new WaitForSeconds(delay);
@@ -741,9 +741,9 @@ public class RUN_bullet_New : MonoBehaviour
                         Debug.Log("else");
                         Duble_hand = true;
                         float sp_required2 = (1 / PlayerPrefs.GetFloat("GUN_2_FIRERATE"));
-                        float cur_sp2 = AllGun_Ani[CURENT_GUN - 1].gameObject.transform.GetChild(1).GetComponentInChildren<Animation>()["fire"].length;
-                        AllGun_Ani[CURENT_GUN - 1].gameObject.transform.GetChild(1).GetComponentInChildren<Animation>()["fire"].speed = cur_sp2 / sp_required2;
-                        AllGun_Ani[CURENT_GUN - 1].gameObject.transform.GetChild(1).GetComponentInChildren<Animation>().Play("fire");
+                        float cur_sp2 = AllGun_Ani[CURENT_GUN - 1].transform.GetChild(1).GetComponentInChildren<Animation>()["fire"].length;
+                        AllGun_Ani[CURENT_GUN - 1].transform.GetChild(1).GetComponentInChildren<Animation>()["fire"].speed = cur_sp2 / sp_required2;
+                        AllGun_Ani[CURENT_GUN - 1].transform.GetChild(1).GetComponentInChildren<Animation>().Play("fire");
                     }
                 }
                 else
@@ -1090,19 +1090,19 @@ public class RUN_bullet_New : MonoBehaviour
             // at least 16 entries.
             if (Duble_hand == true)
             {
-                GameObject ns = Instantiate(Resources.Load("smoke"), bullet_poss[15].transform.position, bullet_poss[15].transform.rotation) as GameObject;
-                Destroy(ns, 1);
+                GameObject effect = Instantiate(Resources.Load("smoke"), bullet_poss[15].transform.position, bullet_poss[15].transform.rotation) as GameObject;
+                Destroy(effect, 1);
             }
             else
             {
-                GameObject ns = Instantiate(Resources.Load("smoke"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-                Destroy(ns, 1);
+                GameObject effect = Instantiate(Resources.Load("smoke"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+                Destroy(effect, 1);
             }
         }
         else
         {
-            GameObject ns = Instantiate(Resources.Load("smoke"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-            Destroy(ns, 1);
+            GameObject effect = Instantiate(Resources.Load("smoke"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+            Destroy(effect, 1);
         }
         
 
@@ -1110,38 +1110,38 @@ public class RUN_bullet_New : MonoBehaviour
         // other gun's particles last 2 s.
         if (CURENT_GUN == 5)
         {
-            GameObject ns = Instantiate(Resources.Load("muzzle"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-            Destroy(ns, 2);
+            GameObject effect = Instantiate(Resources.Load("muzzle"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+            Destroy(effect, 2);
         }
         else if (CURENT_GUN == 4 || CURENT_GUN == 6 || CURENT_GUN == 7)
         {
-            GameObject ns = Instantiate(Resources.Load("Bullet_parti_Player_bullet4_5"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-            Destroy(ns, 2);
+            GameObject effect = Instantiate(Resources.Load("Bullet_parti_Player_bullet4_5"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+            Destroy(effect, 2);
         }
         else if (CURENT_GUN == 8 || CURENT_GUN == 9 || CURENT_GUN == 10)
         {
 
-            GameObject ns = Instantiate(Resources.Load("Bullet_parti_Player_ShotgunBullet"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-            Destroy(ns, .1f);
+            GameObject effect = Instantiate(Resources.Load("Bullet_parti_Player_ShotgunBullet"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+            Destroy(effect, .1f);
         }
 
         else if (CURENT_GUN == 2)
         {
             if (Duble_hand == true)
             {
-                GameObject ns = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[15].transform.position, bullet_poss[15].transform.rotation) as GameObject;
-                Destroy(ns, 2);
+                GameObject effect = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[15].transform.position, bullet_poss[15].transform.rotation) as GameObject;
+                Destroy(effect, 2);
             }
             else
             {
-                GameObject ns = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-                Destroy(ns, 2);
+                GameObject effect = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+                Destroy(effect, 2);
             }
         }
         else
         {
-            GameObject ns = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
-            Destroy(ns, 2f);
+            GameObject effect = Instantiate(Resources.Load("Bullet_parti_Player"), bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.position, bullet_poss[PlayerPrefs.GetInt("PRIMARY_GUN") - 1].transform.rotation) as GameObject;
+            Destroy(effect, 2f);
         }
         
         // Set after every muzzle effect, not only the first.

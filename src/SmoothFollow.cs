@@ -28,7 +28,7 @@ public class SmoothFollow : MonoBehaviour
 
     private bool Check;
 
-    GameObject Go;
+    GameObject slowBullet;
 
     void Start()
     {
@@ -64,16 +64,16 @@ public class SmoothFollow : MonoBehaviour
 	{
         // Follows the first object named like a cloned slow_bullet. It stops updating when no such
         // object exists.
-        Go = GameObject.Find("slow_bullet(Clone)");
+        slowBullet = GameObject.Find("slow_bullet(Clone)");
 
-        if (!Go)
+        if (!slowBullet)
         {
             return;
         }
 
         // Calculate the current rotation angles
-        var wantedRotationAngle = Go.transform.eulerAngles.y;
-		var wantedHeight = Go.transform.position.y + height;
+        var wantedRotationAngle = slowBullet.transform.eulerAngles.y;
+		var wantedHeight = slowBullet.transform.position.y + height;
 
 		var currentRotationAngle = transform.eulerAngles.y;
 		var currentHeight = transform.position.y;
@@ -89,7 +89,7 @@ public class SmoothFollow : MonoBehaviour
 
 		// Set the position of the camera on the x-z plane to:
 		// distance meters behind the target
-		transform.position = Go.transform.position;
+		transform.position = slowBullet.transform.position;
 		// Horizontal offset uses the damped yaw, but the base position snaps to the bullet every
 		// frame.
 		transform.position -= currentRotation * Vector3.forward * distance;
@@ -98,7 +98,7 @@ public class SmoothFollow : MonoBehaviour
 		transform.position = new Vector3(transform.position.x,currentHeight,transform.position.z);
 
 		// Always look at the target
-		transform.LookAt(Go.transform);
+		transform.LookAt(slowBullet.transform);
 	}
 
 }

@@ -22,16 +22,15 @@ public class Timer_PlayArea : MonoBehaviour
 	void Update () 
 	{
 		// The countdown clamps at 0 and never goes negative. 300 s shows as "00:05:00".
-		timer = Mathf.Max(0, timer -= Time.deltaTime); 
+		timer = Mathf.Max(0, timer - Time.deltaTime); 
 
-		System.TimeSpan tcc = System.TimeSpan.FromSeconds(timer);
+		System.TimeSpan remaining = System.TimeSpan.FromSeconds(timer);
 
-		float temp = tcc.Hours;
-		float T_T = tcc.Minutes;
-		float t = tcc.Seconds;
-		float MS = tcc.Milliseconds / 100;
+		float hours = remaining.Hours;
+		float minutes = remaining.Minutes;
+		float seconds = remaining.Seconds;
 
-		Timer.text = "" + temp.ToString("00") + ":" + T_T.ToString("00") + ":" + t.ToString("00");
+		Timer.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
 
 		// Stored as whole seconds, so the value rounds down. For example, 12.9 s is stored as 12.
 		PlayerPrefs.SetInt("Remain_Time", (int) timer);

@@ -13,10 +13,10 @@ public class calsatro_bullet : MonoBehaviour
 	void Start () 
 	{
 
-		GameObject PP = GameObject.Find("SOUND");
-		if(PP){
-			PP.GetComponent<SoundManager>().pla_area.volume = 0.2f;
-			PP.GetComponent<SoundManager>().slowmotion_ss();
+		GameObject sound = GameObject.Find("SOUND");
+		if(sound){
+			sound.GetComponent<SoundManager>().pla_area.volume = 0.2f;
+			sound.GetComponent<SoundManager>().slowmotion_ss();
 		}
 
 		fist_c = GameObject.Find("Main Camera");
@@ -28,14 +28,14 @@ public class calsatro_bullet : MonoBehaviour
 
 		// Aims at the static hit point saved by the last scope raycast, so the bullet heads where
 		// the player was aiming.
-		this.gameObject.transform.LookAt(slow_motion_ray.slow_hit.point);
+		transform.LookAt(slow_motion_ray.slow_hit.point);
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		// The distance goes through PlayerPrefs so when_collide can read it as well.
-		PlayerPrefs.SetFloat("distance_bet_target", Vector3.Distance(slow_motion_ray.slow_hit.transform.position, this.transform.position));
+		PlayerPrefs.SetFloat("distance_bet_target", Vector3.Distance(slow_motion_ray.slow_hit.transform.position, transform.position));
 
 
 		// Within 10 units of the target, time eases back toward normal speed by 1% of the
@@ -56,9 +56,9 @@ public class calsatro_bullet : MonoBehaviour
 		// Clearing the flag here ends the slow-motion guard that bullet_clone set.
 		PlayerPrefs.SetInt("slow_motion_running", 0);
 
-		GameObject ss = GameObject.Find("sexy_Booster");
-		if(ss){
-			ss.SetActive(false);
+		GameObject booster = GameObject.Find("sexy_Booster");
+		if(booster){
+			booster.SetActive(false);
 		}
 
 		// Caps remainkilled at totalkilled.

@@ -6,7 +6,7 @@ public class particle_ray_pos : MonoBehaviour
 	{
 		// Aims once at spawn toward the slow-motion ray's stored hit point; later changes to that
 		// point are not followed.
-		gameObject.transform.LookAt(slow_motion_ray.slow_hit.point);
+		transform.LookAt(slow_motion_ray.slow_hit.point);
 	}
 	void Update()
 	{

@@ -182,10 +182,10 @@ public class pistolbull : MonoBehaviour
                 FalsePool();
             }
             // Metal sound plays once per hit after damage, even when no drone component was found.
-            GameObject sounfd_manager = GameObject.Find("SOUND");
-            if (sounfd_manager)
+            GameObject sound = GameObject.Find("SOUND");
+            if (sound)
             {
-                sounfd_manager.GetComponent<SoundManager>().metal_sound();
+                sound.GetComponent<SoundManager>().metal_sound();
             }
         }
         else if (col.gameObject.tag == "robot1" || col.gameObject.tag == "robot2")
@@ -205,10 +205,10 @@ public class pistolbull : MonoBehaviour
 
                 FalsePool();
             }
-            GameObject sounfd_manager = GameObject.Find("SOUND");
-            if (sounfd_manager)
+            GameObject sound = GameObject.Find("SOUND");
+            if (sound)
             {
-                sounfd_manager.GetComponent<SoundManager>().metal_sound();
+                sound.GetComponent<SoundManager>().metal_sound();
             }
         }
         else if (col.gameObject.tag == "Boss3")

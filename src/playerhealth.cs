@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class playerhealth : MonoBehaviour {
 
 	float health;
-	bool a;
+	bool heartbeat;
 
 	public AudioSource abcd;
 	public AudioClip attcksound;
@@ -38,12 +38,12 @@ public class playerhealth : MonoBehaviour {
 
 		}
 
-		// Heartbeat starts once this hit leaves 20 health or less; flag a stays set until
+		// Heartbeat starts once this hit leaves 20 health or less; flag heartbeat stays set until
 		// stopheartbeat clears it.
-		if (health - damage <= 20 && GetComponent<AudioSource>() && !a) {
+		if (health - damage <= 20 && GetComponent<AudioSource>() && !heartbeat) {
 			
 		GetComponent<AudioSource>().Play();
-			a = true;
+			heartbeat = true;
 
 		}
 		
@@ -67,7 +67,7 @@ public class playerhealth : MonoBehaviour {
 	{
 		
 		GetComponent<AudioSource>().Stop();
-		a = false;
+		heartbeat = false;
 		
 
 

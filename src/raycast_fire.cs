@@ -27,9 +27,6 @@ public class raycast_fire : MonoBehaviour
         Vector3 forward = transform.TransformDirection(Vector3.forward);
         Debug.DrawRay(transform.position, forward * 50, Color.green);
 
-        if (Physics.Raycast(transform.position, forward, out hit, 50f))
-        {
-        }
         if (Physics.Raycast(transform.position, forward, out hit, 50))
         {
             GameObject scopesmall = GameObject.Find("ScopeSmall");
@@ -72,8 +69,8 @@ public class raycast_fire : MonoBehaviour
     IEnumerator bomb_delay()
     {
         yield return new WaitForSeconds(2f);
-        GameObject tt = Instantiate(Resources.Load("bomb"), transform.position, transform.rotation) as GameObject;
+        GameObject bomb = Instantiate(Resources.Load("bomb"), transform.position, transform.rotation) as GameObject;
         // Requires the "bomb" resource to have a Rigidbody.
-        tt.GetComponent<Rigidbody>().AddForce(transform.forward * 250);
+        bomb.GetComponent<Rigidbody>().AddForce(transform.forward * 250);
     }
 }

@@ -22,7 +22,7 @@ public class rotateobject : MonoBehaviour {
 
 	
 
-	Vector2 e;
+	Vector2 touchPosition;
 
 
 	void Start () {
@@ -41,7 +41,7 @@ public class rotateobject : MonoBehaviour {
 	
 		// The first touch's position, with y from the top as the rectangles below measure it.
 		if (Input.touchCount > 0) {
-			e = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
+			touchPosition = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
 		}
 
 		float buttonWidth = Screen.width / 50f;
@@ -53,7 +53,7 @@ public class rotateobject : MonoBehaviour {
 		float buttonWidth1 = Screen.width / 4f;
 		float buttonHeight1 = Screen.height / 1.6f;
 
-float touchdha = 0 ;
+float touchSpeed = 0 ;
 
 		// Excluded bottom-right area, a quarter of the width and 1/1.6 of the height, so touches
 		// there do not turn the camera.
@@ -64,14 +64,13 @@ float touchdha = 0 ;
 
 		{
 
-			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e) && !myRect1.Contains(e))
+			if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(touchPosition) && !myRect1.Contains(touchPosition))
 
 
 			{
 
-				Touch t1 = Input.GetTouch(0);
 
-				Vector2 t2 = Input.GetTouch(0).deltaPosition;
+				Vector2 touchDelta = Input.GetTouch(0).deltaPosition;
 
 									 if (maincamera.fieldOfView < 20)
 
@@ -79,7 +78,7 @@ float touchdha = 0 ;
 
 				 // At field of view below 20 turning is scaled to a quarter; with speed 5 that
 				 // gives 1.25 per pixel per second.
-				 touchdha = speed * 0.25f;
+				 touchSpeed = speed * 0.25f;
 								}
 				 else
 				 
@@ -87,7 +86,7 @@ float touchdha = 0 ;
 				  
 				  
 
-				   touchdha = speed * 1f;
+				   touchSpeed = speed * 1f;
 				   
 				   
 				   
@@ -99,13 +98,11 @@ float touchdha = 0 ;
 				   }
 
 
-					t2.y = t2.y;
-					t2.x = t2.x;
 
 
 
 
-				transform.Rotate(-t2.y * touchdha * Time.deltaTime, t2.x * touchdha * Time.deltaTime, 0f);
+				transform.Rotate(-touchDelta.y * touchSpeed * Time.deltaTime, touchDelta.x * touchSpeed * Time.deltaTime, 0f);
 
 
 				// This clamp only changes a local copy, so the rotation itself is not limited.
@@ -145,9 +142,8 @@ if (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase 
 				if (Input.GetTouch(1).phase == TouchPhase.Moved)
 					
 				{	
-				Touch t1 = Input.GetTouch(1);
 
-				Vector2 t2 = Input.GetTouch(1).deltaPosition;
+				Vector2 touchDelta = Input.GetTouch(1).deltaPosition;
 					
 
 
@@ -155,7 +151,7 @@ if (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase 
 
 				 {
 
-				 touchdha = speed * 0.2f;
+				 touchSpeed = speed * 0.2f;
 				 }
 				 else
 				 
@@ -163,18 +159,16 @@ if (Input.GetTouch(0).phase == TouchPhase.Stationary || Input.GetTouch(0).phase 
 				  
 				  
 
-				   touchdha = speed * 1f;
+				   touchSpeed = speed * 1f;
 				   }
 
 					
 
-					t2.y = t2.y;
-					t2.x = t2.x;
 
 
 
 
-				transform.Rotate(-t2.y * touchdha * Time.deltaTime, t2.x * touchdha * Time.deltaTime, 0f);
+				transform.Rotate(-touchDelta.y * touchSpeed * Time.deltaTime, touchDelta.x * touchSpeed * Time.deltaTime, 0f);
 
 
 				var rotationX = transform.rotation.z;

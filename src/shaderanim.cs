@@ -1,9 +1,6 @@
 using UnityEngine;
 public class shaderanim : MonoBehaviour {
 
-	public shaderanim()
-	{
-	}
 	// Use this for initialization
 	void Start () {
 		

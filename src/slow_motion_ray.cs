@@ -26,7 +26,7 @@ public class slow_motion_ray : MonoBehaviour
 		BULET_DEMAGE = current_PowerCalulate_P();
 
 		// Null while ScopeSmall is absent or turned off.
-		GameObject scopet = GameObject.Find("ScopeSmall");
+		GameObject scope = GameObject.Find("ScopeSmall");
 
 		Vector3 fwd = transform.TransformDirection(Vector3.forward);
 
@@ -58,7 +58,7 @@ public class slow_motion_ray : MonoBehaviour
 			}	
 
 
-			GameObject small_sooper = GameObject.Find("ScopeSmall");
+			GameObject scopesmall = GameObject.Find("ScopeSmall");
 
 			if (slow_hit.collider.gameObject.tag == "spine" || slow_hit.collider.gameObject.tag == "head" || slow_hit.collider.gameObject.tag == "rightarm" || 
 				slow_hit.collider.gameObject.tag == "leftarm" || slow_hit.collider.gameObject.tag == "leftleg" || 
@@ -67,8 +67,8 @@ public class slow_motion_ray : MonoBehaviour
 				|| slow_hit.collider.gameObject.tag == "Drone_3" || slow_hit.collider.gameObject.tag == "Drone_4" || slow_hit.collider.gameObject.tag == "Boss3"
 				|| slow_hit.collider.gameObject.tag == "robot2" || slow_hit.collider.gameObject.tag == "robot1")
 			{
-				if(small_sooper){
-					small_sooper.GetComponent<RawImage>().color = Color.red;
+				if(scopesmall){
+					scopesmall.GetComponent<RawImage>().color = Color.red;
 				}
 					
 				// Health comes from the root object, so a hit on any child collider reaches the
@@ -168,9 +168,9 @@ public class slow_motion_ray : MonoBehaviour
 					SlowBulletFire();
 				}
 				}
-			else if(small_sooper)
+			else if(scopesmall)
 			{
-				small_sooper.GetComponent<RawImage>().color = Color.white;
+				scopesmall.GetComponent<RawImage>().color = Color.white;
 			}
 
 			Debug.Log("HHHHHHHHHHHHHHHHH : "+ EnemyHealth);
@@ -180,8 +180,8 @@ public class slow_motion_ray : MonoBehaviour
 			// Aimed at nothing: no enemy bar, no warning and a white scope.
 			EnemyBar.SetActive(false);
 			not_fire_death.SetActive(false);
-			if(scopet){
-				scopet.GetComponent<RawImage>().color = Color.white;
+			if(scope){
+				scope.GetComponent<RawImage>().color = Color.white;
 			}
 		}
 
@@ -201,22 +201,22 @@ public class slow_motion_ray : MonoBehaviour
 				Debug.Log("two2");
 				Pool_Object.SetActive(false);
 
-				GameObject PLA_R = GameObject.Find("SLOW-MOTION-BULLET-DISPLAY");
+				GameObject slowBulletDisplay = GameObject.Find("SLOW-MOTION-BULLET-DISPLAY");
 				// All three conditions must hold: the display object exists, a fire request is
 				// pending (fire2), and no slow-motion shot is already running.
-				if(PLA_R && RUN_bullet_New.fire2 && PlayerPrefs.GetInt("slow_motion_running") == 0)
+				if(slowBulletDisplay && RUN_bullet_New.fire2 && PlayerPrefs.GetInt("slow_motion_running") == 0)
 				{
 					Debug.Log("fire");
-					PLA_R.GetComponent<bullet_clone>().slow_bullet_go();
+					slowBulletDisplay.GetComponent<bullet_clone>().slow_bullet_go();
 				}
 
 				// Turns off colliders on objects tagged "dust" so the slow bullet is not stopped
 				// before the target.
-				GameObject[] DSR = GameObject.FindGameObjectsWithTag("dust");
+				GameObject[] dust = GameObject.FindGameObjectsWithTag("dust");
 
-				foreach (GameObject _Tum in DSR) {
-					if(_Tum.GetComponent<MeshCollider>()){
-						_Tum.GetComponent<MeshCollider>().enabled = false;
+				foreach (GameObject dustObject in dust) {
+					if(dustObject.GetComponent<MeshCollider>()){
+						dustObject.GetComponent<MeshCollider>().enabled = false;
 					}
 
 				}
@@ -237,26 +237,26 @@ public class slow_motion_ray : MonoBehaviour
 	{
 		int current_power = 0;
 
-		string X1 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_DAMAGE";
-		float fX1 = PlayerPrefs.GetFloat(X1)*5f - 5;
+		string Damage = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_DAMAGE";
+		float damage_power = PlayerPrefs.GetFloat(Damage)*5f - 5;
 
-		string X2 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_FIRERATE"; 
-		float fX2 = PlayerPrefs.GetFloat(X2)*10f;
+		string firerate = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_FIRERATE"; 
+		float firerate_power = PlayerPrefs.GetFloat(firerate)*10f;
 
-		string X3 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_STABILITY";
-		float fX3 = PlayerPrefs.GetFloat(X3) + 5;
+		string stability = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_STABILITY";
+		float stability_power = PlayerPrefs.GetFloat(stability) + 5;
 
-		string X5 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_ZOOM";
-		float fX5 = PlayerPrefs.GetFloat(X5)*0.9f;
+		string zoom = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_ZOOM";
+		float zoom_power = PlayerPrefs.GetFloat(zoom)*0.9f;
 
-		string X6 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_CLIP";
-		float fX6 = PlayerPrefs.GetFloat(X6)/2;
+		string Clip = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_CLIP";
+		float clip_power = PlayerPrefs.GetFloat(Clip)/2;
 
-		string X7 = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_RELOAD_SLOT";
-		float fX7 = PlayerPrefs.GetInt(X7) * 2;
+		string ReloadSlot = "GUN_" + PlayerPrefs.GetInt("PRIMARY_GUN") + "_RELOAD_SLOT";
+		float reload_power = PlayerPrefs.GetInt(ReloadSlot) * 2;
 
 
-		current_power = (int)(fX1 + fX2 + fX3 +fX5 + fX6 + fX7);
+		current_power = (int)(damage_power + firerate_power + stability_power +zoom_power + clip_power + reload_power);
 
 		return current_power;
 	}

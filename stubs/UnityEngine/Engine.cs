@@ -359,8 +359,5 @@ namespace UnityEngine
 namespace UnityEngine.SceneManagement
 {
 	// Only named by the scripts' usings.
-	public static class SceneManager
-	{
-		public static void LoadScene(string name) { Application.LoadLevel(name); }
-	}
+	public static class SceneManager { }
 }

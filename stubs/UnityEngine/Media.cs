@@ -5,12 +5,10 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class AudioClip : Object { public float length = 1; }
 
 	public class Material : Object
 	{
-		public Color color = Color.white;
 		public Vector2 mainTextureOffset;
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
 	}
@@ -19,7 +17,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		Material mat;
-		public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
+		public Material material { get { return mat ?? (mat = new Material()); } }
 	}
 	public class MeshRenderer : Renderer { }
 

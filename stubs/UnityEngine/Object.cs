@@ -300,8 +300,6 @@ namespace UnityEngine
 			routines = new List<Coroutine>();
 		}
 
-		public static void print(object message) { Debug.Log(message); }
-
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.Start(this, routine, null); }
 		public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
 		public Coroutine StartCoroutine(string method, object value)

@@ -390,7 +390,7 @@ public class Target_Enemy_AI : MonoBehaviour
 		GetComponent<Animation> ().Play ("throw");
 		GetComponent<Animation> () ["throw"].speed = 1.5f;
 		yield return new WaitForSeconds (2f);
-		// gg and g1 are used here without the null checks made above.
+		// bombMarker and bombWarning are used here without the null checks made above.
 		bombMarker.GetComponent<MeshRenderer> ().enabled = false ;
 		bombWarning.GetComponent<RawImage> ().enabled = false ;
 		StartCoroutine ("Missile_Fire");
